@@ -1,0 +1,17 @@
+namespace WebMapControl
+{
+    /// <summary>
+    /// 车辆标记类型
+    /// </summary>
+    public enum MapCarMarkerType
+    {
+        /// <summary>
+        /// Default draws the standard marker image; the other members select alternate marker
+        /// styles.
+        /// </summary>
+        Default,
+        Type1,
+        Type2,
+        Type3,
+    }
+}
