@@ -11,6 +11,11 @@ namespace DataLibrary.DrivingReport
         public enum CheckItem
         {
             /// <summary>
+            /// なし
+            /// </summary>
+            None = 0,
+
+            /// <summary>
             /// アクセル
             /// </summary>
             Accel = 1,

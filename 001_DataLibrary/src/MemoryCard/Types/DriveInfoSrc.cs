@@ -1,4 +1,4 @@
-using DataLibrary.Picture.Types;
+using DataLibrary.Pictures.Types;
 using DataLibrary.Setting.Types;
 using DataLibrary.Util;
 using System;
