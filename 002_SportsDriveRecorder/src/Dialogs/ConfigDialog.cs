@@ -11,6 +11,7 @@ using SportsDriveRecorder.Types;
 using System.Text.RegularExpressions;
 using DataLibrary.Util;
 using System.Linq;
+using SettingInfo = SportsDriveRecorder.Types.SettingSimplexInfo;
 
 namespace SportsDriveRecorder.Dialogs
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using DataLibrary.Const;
 using DataLibrary.Util;
 using SportsDriveRecorder.Const;
 using SportsDriveRecorder.Util;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using DataLibrary.Const;
 using DataLibrary.Util;
 using SportsDriveRecorder.Const;
 using SportsDriveRecorder.Util;

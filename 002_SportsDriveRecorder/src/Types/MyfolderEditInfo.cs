@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SportsDriveRecorder.Types.TableColumns;
 
 namespace SportsDriveRecorder.Types
 {

@@ -38,6 +38,11 @@ namespace SportsDriveRecorder.Types
             GtrgCross,
             ModAngle,
             RecSound,
+            QualityMode,
+            GuidanceLevel,
+            SurveillanceLevel,
+            BuzzSurveillance,
+            PowerOff,
         }
 
         public byte[] FileInfoData
@@ -95,6 +100,36 @@ namespace SportsDriveRecorder.Types
         /// <summary>REC効果音</summary>
         private readonly byte[] GRP_CD_REC_SOUND = new byte[] { 0x10, 0x06 };
 
+        /// <summary>録画画質</summary>
+        private readonly byte[] GRP_CD_QUALITY_MODE = new byte[] { 0x10, 0x01 };
+
+        /// <summary>駐車時の常時録画(分)</summary>
+        private readonly byte[] GRP_CD_POWER_OFF = new byte[] { 0x10, 0x02 };
+
+        /// <summary>駐車時録画の通知</summary>
+        private readonly byte[] GRP_CD_BUZZ_SURVEILLANCE = new byte[] { 0x03, 0x08 };
+
+        /// <summary>急加減速・急ハンドル感度</summary>
+        private readonly byte[] GRP_CD_GUIDANCE_LEVEL = new byte[] { 0x08, 0x13 };
+
+        /// <summary>駐車時感度</summary>
+        private readonly byte[] GRP_CD_SURVEILLANCE_LEVEL = new byte[] { 0x08, 0x14 };
+
+        /// <summary>カメラ高さ</summary>
+        private readonly byte[] GRP_CD_CAM_HEIGHT = new byte[] { 0x01, 0x59 };
+
+        /// <summary>カメラ前後位置</summary>
+        private readonly byte[] GRP_CD_CAM_POSITION = new byte[] { 0x01, 0x60 };
+
+        /// <summary>カメラ撮影ヨー</summary>
+        private readonly byte[] GRP_CD_CAM_YAW = new byte[] { 0x01, 0x61 };
+
+        /// <summary>カメラ撮影ピッチ</summary>
+        private readonly byte[] GRP_CD_CAM_PITCH = new byte[] { 0x01, 0x62 };
+
+        /// <summary>カメラ撮影ロール</summary>
+        private readonly byte[] GRP_CD_CAM_ROLL = new byte[] { 0x01, 0x63 };
+
         #endregion
 
         #region メンバ変数
@@ -119,6 +154,17 @@ namespace SportsDriveRecorder.Types
         private byte[] pTrgTime;
         private byte[] gTrgCross;
         private byte[] modAngle;
+        private byte[] recSound;
+        private byte[] qualityMode;
+        private byte[] guidanceLevel;
+        private byte[] surveillanceLevel;
+        private byte[] buzzSurveillance;
+        private byte[] powerOff;
+        private byte[] camHeight;
+        private byte[] camPosition;
+        private byte[] camYaw;
+        private byte[] camPitch;
+        private byte[] camRoll;
         #endregion
         #region プロパティ
         public byte[] FileInfo
@@ -200,6 +246,12 @@ namespace SportsDriveRecorder.Types
             fileInfo = new byte[2];
             fileInfo[0] = (byte)AppUtil.FileVersionMajorUme;
             fileInfo[1] = (byte)AppUtil.FileVersionMinorUme;
+        }
+
+        public SettingSimplexInfo(byte[] f)
+        {
+            // The caller's array is stored as is.
+            fileInfo = f;
         }
 
         public override bool Equals(object obj)
@@ -424,6 +476,84 @@ namespace SportsDriveRecorder.Types
             modAngle[1] = NumToBcd(Math.Abs(value), 1)[0];
         }
 
+        public int? GetQualityMode()
+        {
+            return qualityMode == null ? (int?)null : int.Parse(qualityMode[0].ToString("X2"));
+        }
+
+        public void SetQualityMode(int value)
+        {
+            qualityMode = this.NumToBcd(value, 1);
+        }
+
+        public int? GetGuidanceLevel()
+        {
+            return guidanceLevel == null ? (int?)null : int.Parse(BcdToString(guidanceLevel, 2));
+        }
+
+        public void SetGuidanceLevel(int value)
+        {
+            guidanceLevel = this.NumToBcd(value, 2);
+        }
+
+        public int? GetSurveillanceLevel()
+        {
+            return surveillanceLevel == null ? (int?)null : int.Parse(BcdToString(surveillanceLevel, 2));
+        }
+
+        /// <summary>
+        /// 駐車時感度を設定（OFFのときは0を格納）
+        /// </summary>
+        public void SetSurveillanceLevel(bool isOn, int value)
+        {
+            surveillanceLevel = this.NumToBcd(isOn ? value : 0, 2);
+        }
+
+        public int? GetBuzzSurveillance()
+        {
+            return buzzSurveillance == null ? (int?)null : int.Parse(buzzSurveillance[0].ToString("X2"));
+        }
+
+        public void SetBuzzSurveillance(int value)
+        {
+            buzzSurveillance = this.NumToBcd(value, 1);
+        }
+
+        public int? GetPowerOff()
+        {
+            return powerOff == null ? (int?)null : int.Parse(powerOff[0].ToString("X2"));
+        }
+
+        public void SetPowerOff(int value)
+        {
+            powerOff = this.NumToBcd(value, 1);
+        }
+
+        public float? GetCamHeight()
+        {
+            return ToFloat(camHeight);
+        }
+
+        public float? GetCamPosition()
+        {
+            return ToFloat(camPosition);
+        }
+
+        public float? GetCamYaw()
+        {
+            return ToFloat(camYaw);
+        }
+
+        public float? GetCamPitch()
+        {
+            return ToFloat(camPitch);
+        }
+
+        public float? GetCamRoll()
+        {
+            return ToFloat(camRoll);
+        }
+
         /// <summary>
         /// 各項目で nullの項目は情報をマージしてnullを解消する
         /// </summary>
@@ -492,6 +622,11 @@ namespace SportsDriveRecorder.Types
                 modAngle = info.ModAngle;
             }
 
+            if (recSound == null)
+            {
+                recSound = info.recSound;
+            }
+
             if (this.unknownData.Count == 0)
             {
                 // The list object itself is taken over, so later changes to either instance's
@@ -520,6 +655,17 @@ namespace SportsDriveRecorder.Types
             pTrgTime = null;
             gTrgCross = null;
             modAngle = null;
+            recSound = null;
+            qualityMode = null;
+            guidanceLevel = null;
+            surveillanceLevel = null;
+            buzzSurveillance = null;
+            powerOff = null;
+            camHeight = null;
+            camPosition = null;
+            camYaw = null;
+            camPitch = null;
+            camRoll = null;
             this.unknownData.Clear();
 
             byte[] fileData = null;
@@ -567,6 +713,17 @@ namespace SportsDriveRecorder.Types
             // Every field is reset before reading so a setting missing from the file stays null
             // instead of keeping a value from an earlier load or from the constructor.
             modAngle = null;
+            recSound = null;
+            qualityMode = null;
+            guidanceLevel = null;
+            surveillanceLevel = null;
+            buzzSurveillance = null;
+            powerOff = null;
+            camHeight = null;
+            camPosition = null;
+            camYaw = null;
+            camPitch = null;
+            camRoll = null;
             this.unknownData.Clear();
 
             byte[] fileData = null;
@@ -625,6 +782,14 @@ namespace SportsDriveRecorder.Types
             Fi.Attributes = System.IO.FileAttributes.ReadOnly | System.IO.FileAttributes.Hidden;
         }
 
+        /// <summary>
+        /// 範囲内か判定（両端を含む）
+        /// </summary>
+        public static bool checkRange<Type>(Type tTarget, Type tLow, Type tHigh) where Type : IComparable
+        {
+            return checkRange(tTarget, tLow, tHigh, true);
+        }
+
         public static bool checkRange<Type>(Type tTarget, Type tLow, Type tHigh, bool isPermission) where Type : IComparable
         {
             bool isRange = false;
@@ -651,9 +816,8 @@ namespace SportsDriveRecorder.Types
         /// <returns>OFF/REC開始音/REC終了音</returns>
         public int GetRecSound()
         {
-            // This always returns 0, and the matching setter stores nothing, so the REC sound is
-            // never read or written.
-            return 0;
+            // An unset REC sound reads as 0 (OFF).
+            return recSound == null ? 0 : int.Parse(recSound[0].ToString("X2"));
         }
 
         /// <summary>
@@ -662,7 +826,7 @@ namespace SportsDriveRecorder.Types
         /// <param name="a">OFF/REC開始音/REC終了音</param>
         public void SetRecSound(int a)
         {
-
+            recSound = this.NumToBcd(a, 1);
         }
 
         #endregion
@@ -673,8 +837,7 @@ namespace SportsDriveRecorder.Types
         {
             List<byte[]> itemList = new List<byte[]>();
             // Records are written in DataType declaration order, so reordering the enum changes
-            // the file bytes and what Equals compares. DeviceType and RecSound produce no record
-            // here.
+            // the file bytes and what Equals compares. DeviceType produces no record here.
             foreach (DataType d in Enum.GetValues(typeof(DataType)))
             {
                 var item = GetDataToBcd(d);
@@ -794,6 +957,42 @@ namespace SportsDriveRecorder.Types
                         item = this.CreateItemBytes(GRP_CD_MOD_ANGL, modAngle);
                     }
                     break;
+                case DataType.RecSound:
+                    if (recSound != null)
+                    {
+                        item = this.CreateItemBytes(GRP_CD_REC_SOUND, recSound);
+                    }
+                    break;
+                case DataType.QualityMode:
+                    if (qualityMode != null)
+                    {
+                        item = this.CreateItemBytes(GRP_CD_QUALITY_MODE, qualityMode);
+                    }
+                    break;
+                case DataType.GuidanceLevel:
+                    if (guidanceLevel != null)
+                    {
+                        item = this.CreateItemBytes(GRP_CD_GUIDANCE_LEVEL, guidanceLevel);
+                    }
+                    break;
+                case DataType.SurveillanceLevel:
+                    if (surveillanceLevel != null)
+                    {
+                        item = this.CreateItemBytes(GRP_CD_SURVEILLANCE_LEVEL, surveillanceLevel);
+                    }
+                    break;
+                case DataType.BuzzSurveillance:
+                    if (buzzSurveillance != null)
+                    {
+                        item = this.CreateItemBytes(GRP_CD_BUZZ_SURVEILLANCE, buzzSurveillance);
+                    }
+                    break;
+                case DataType.PowerOff:
+                    if (powerOff != null)
+                    {
+                        item = this.CreateItemBytes(GRP_CD_POWER_OFF, powerOff);
+                    }
+                    break;
             }
 
             return item;
@@ -906,6 +1105,50 @@ namespace SportsDriveRecorder.Types
                     Array.Copy(item, 2, mod_angle, 0, mod_angle.Length);
                     modAngle = mod_angle;
                 }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_REC_SOUND))
+                {
+                    recSound = item.Skip(2).Take(1).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_QUALITY_MODE))
+                {
+                    qualityMode = item.Skip(2).Take(1).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_GUIDANCE_LEVEL))
+                {
+                    guidanceLevel = item.Skip(2).Take(2).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_SURVEILLANCE_LEVEL))
+                {
+                    surveillanceLevel = item.Skip(2).Take(2).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_BUZZ_SURVEILLANCE))
+                {
+                    buzzSurveillance = item.Skip(2).Take(1).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_POWER_OFF))
+                {
+                    powerOff = item.Skip(2).Take(1).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_CAM_HEIGHT))
+                {
+                    camHeight = item.Skip(2).Take(4).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_CAM_POSITION))
+                {
+                    camPosition = item.Skip(2).Take(4).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_CAM_YAW))
+                {
+                    camYaw = item.Skip(2).Take(4).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_CAM_PITCH))
+                {
+                    camPitch = item.Skip(2).Take(4).ToArray();
+                }
+                else if (groupCd.SequenceEqual<byte>(GRP_CD_CAM_ROLL))
+                {
+                    camRoll = item.Skip(2).Take(4).ToArray();
+                }
                 else
                 {
                     //不明なブロック
@@ -993,6 +1236,18 @@ namespace SportsDriveRecorder.Types
             }
 
             return bcds;
+        }
+
+        /// <summary>
+        /// 4バイト（ビッグエンディアン）のfloatを返す
+        /// </summary>
+        private static float? ToFloat(byte[] param)
+        {
+            if (param == null)
+            {
+                return null;
+            }
+            return BitConverter.ToSingle(param.Reverse().ToArray(), 0);
         }
 
         private string BcdToString(byte[] param, int size)

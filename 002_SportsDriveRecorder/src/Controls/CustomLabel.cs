@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace SportsDriveRecorder.Controls
+{
+    /// <summary>
+    /// ラベル
+    /// </summary>
+    public class CustomLabel : Label
+    {
+    }
+}
