@@ -970,9 +970,9 @@ namespace DataLibrary.DrivingReport
                         break;
                 }
             }
-            // Converts the CRLF line ends written by AppendLine into the literal two-character
+            // Converts the line ends written by AppendLine into the literal two-character
             // "\n" so each comment stays a single line in the XML text.
-            ddr.Comment = sb.ToString().Replace("\r\n", "\\n");
+            ddr.Comment = sb.ToString().Replace(Environment.NewLine, "\\n");
         }
 
         /// <summary>

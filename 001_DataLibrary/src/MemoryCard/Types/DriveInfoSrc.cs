@@ -714,9 +714,7 @@ namespace DataLibrary.MemoryCard.Types
                 {
                     ushort iDataAddr = (ushort)(ADDR_SAMPLING + 2 * i);
                     short iG = DataUtility.toShort(this._dataRow, iDataAddr);
-                    // This X-direction G scales by tenths, unlike the Y branch above, which uses
-                    // hundredths. For example, 15 gives 1.5.
-                    dSpeed[fTimeG + (fTimeDffG * i)] = iG / 10.0d;
+                    dSpeed[fTimeG + (fTimeDffG * i)] = iG / 100.0d;
                 }
                 #endregion
             }
