@@ -75,10 +75,8 @@ namespace SportsDriveRecorder.Types
         public CarGroupInfo()
         {
             fileInfo = new byte[2];
-            // Both bytes take the major version; the minor version is not used here, unlike
-            // CarNumInfo.
             fileInfo[0] = (byte)AppUtil.FileVersionMajorLorrato;
-            fileInfo[1] = (byte)AppUtil.FileVersionMajorLorrato;
+            fileInfo[1] = (byte)AppUtil.FileVersionMinorLorrato;
         }
 
         /// <summary>

@@ -325,7 +325,6 @@ namespace SportsDriveRecorder.Types
 		{
 			fileInfo = new byte[2];
 			fileInfo[0] = (byte)AppUtil.FileVersionMajorLorrato;
-			// Unlike CarGroupInfo, this stores the major and minor versions separately.
 			fileInfo[1] = (byte)AppUtil.FileVersionMinorLorrato;
 		}
 

@@ -798,10 +798,9 @@ namespace SportsDriveRecorder.Types
                             bool isMatch = false;
                             if (eventInfo != null)
                             {
-                                // When an event is set, the entries kept here are those whose
-                                // date-time equals the event's. This is the opposite of
-                                // GetDeletedData.
-                                if (info.DateTime.Equals(eventInfo.DateTime))
+                                // As in GetDeletedData, every entry whose date-time differs is
+                                // kept, which removes only the event's entries.
+                                if (!info.DateTime.Equals(eventInfo.DateTime))
                                 {
                                     listData.Add(data512);
                                     cnt++;
