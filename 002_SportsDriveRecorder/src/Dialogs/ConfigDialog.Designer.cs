@@ -222,15 +222,15 @@ namespace SportsDriveRecorder.Dialogs
             // 
             // cmbQuality
             // 
-            this.cmbQuality.DataSource = this.dataSet;
-            this.cmbQuality.DisplayMember = "Quality.Name";
+            this.cmbQuality.DataSource = this.tblQuality;
+            this.cmbQuality.DisplayMember = "Name";
             this.cmbQuality.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbQuality.FormattingEnabled = true;
             this.cmbQuality.Location = new System.Drawing.Point(132, 41);
             this.cmbQuality.Name = "cmbQuality";
             this.cmbQuality.Size = new System.Drawing.Size(121, 23);
             this.cmbQuality.TabIndex = 1;
-            this.cmbQuality.ValueMember = "Quality.Id";
+            this.cmbQuality.ValueMember = "Id";
             // 
             // dataSet
             // 
@@ -492,15 +492,15 @@ namespace SportsDriveRecorder.Dialogs
             // 
             // cmbBuzzerNoCard
             // 
-            this.cmbBuzzerNoCard.DataSource = this.dataSet;
-            this.cmbBuzzerNoCard.DisplayMember = "BuzzerNoCard.Name";
+            this.cmbBuzzerNoCard.DataSource = this.tblBuzzerNoCard;
+            this.cmbBuzzerNoCard.DisplayMember = "Name";
             this.cmbBuzzerNoCard.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbBuzzerNoCard.FormattingEnabled = true;
             this.cmbBuzzerNoCard.Location = new System.Drawing.Point(132, 99);
             this.cmbBuzzerNoCard.Name = "cmbBuzzerNoCard";
             this.cmbBuzzerNoCard.Size = new System.Drawing.Size(121, 23);
             this.cmbBuzzerNoCard.TabIndex = 6;
-            this.cmbBuzzerNoCard.ValueMember = "BuzzerNoCard.Id";
+            this.cmbBuzzerNoCard.ValueMember = "Id";
             // 
             // lblBuzzerNoCard
             // 
@@ -514,15 +514,15 @@ namespace SportsDriveRecorder.Dialogs
             // 
             // cmbBuzzerOperation
             // 
-            this.cmbBuzzerOperation.DataSource = this.dataSet;
-            this.cmbBuzzerOperation.DisplayMember = "BuzzerOperation.Name";
+            this.cmbBuzzerOperation.DataSource = this.tblBuzzerOperation;
+            this.cmbBuzzerOperation.DisplayMember = "Name";
             this.cmbBuzzerOperation.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbBuzzerOperation.FormattingEnabled = true;
             this.cmbBuzzerOperation.Location = new System.Drawing.Point(132, 70);
             this.cmbBuzzerOperation.Name = "cmbBuzzerOperation";
             this.cmbBuzzerOperation.Size = new System.Drawing.Size(121, 23);
             this.cmbBuzzerOperation.TabIndex = 4;
-            this.cmbBuzzerOperation.ValueMember = "BuzzerOperation.Id";
+            this.cmbBuzzerOperation.ValueMember = "Id";
             // 
             // lblBzrCaption
             // 
@@ -546,14 +546,14 @@ namespace SportsDriveRecorder.Dialogs
             // 
             // cmbBuzzerAction
             // 
-            this.cmbBuzzerAction.DataSource = this.dataSet;
-            this.cmbBuzzerAction.DisplayMember = "BuzzerAction.Name";
+            this.cmbBuzzerAction.DataSource = this.tblBuzzerAction;
+            this.cmbBuzzerAction.DisplayMember = "Name";
             this.cmbBuzzerAction.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbBuzzerAction.Location = new System.Drawing.Point(132, 41);
             this.cmbBuzzerAction.Name = "cmbBuzzerAction";
             this.cmbBuzzerAction.Size = new System.Drawing.Size(121, 23);
             this.cmbBuzzerAction.TabIndex = 2;
-            this.cmbBuzzerAction.ValueMember = "BuzzerAction.Id";
+            this.cmbBuzzerAction.ValueMember = "Id";
             // 
             // lblBuzzerAction
             // 
