@@ -1,0 +1,76 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DataLibrary.MemoryCard.Types;
+using SportsDriveRecorder.Const;
+using SportsDriveRecorder.Controls;
+using SportsDriveRecorder.Tests.DataLibrary;
+using SportsDriveRecorder.Types;
+using Xunit;
+
+namespace SportsDriveRecorder.Tests.Program
+{
+    public class MainFormTests
+    {
+        private static byte[] RowWithRpm(int rpm, byte status)
+        {
+            byte[] row = DriveInfoSrcTests.Row(0x81, 0, status);
+            row[14] = (byte)(rpm >> 8);
+            row[15] = (byte)rpm;
+            return row;
+        }
+
+        [Fact]
+        public void OpenAndSlider_HandTheMeterTheRowsEngineSpeedAndGps()
+        {
+            string dir = Ui.TempDir();
+            string file = Path.Combine(dir, "drive.bin");
+            File.WriteAllBytes(file, RowWithRpm(1000, 0x04).Concat(RowWithRpm(2500, 0x04)).Concat(RowWithRpm(7000, 0x00)).ToArray());
+
+            using (var form = new MainForm())
+            {
+                form.Show();
+                Assert.True(form.OpenDriveRecordFile(file));
+                var meter = Ui.Get<SRpmMeterAnalog>(form, "meter");
+                var slider = Ui.Get<TrackBar>(form, "trbRow");
+                Assert.Equal(2, slider.Maximum);
+                Assert.Equal(1000.0, Ui.Field<double>(meter, "realRpm"));
+
+                slider.Value = 2;
+                Assert.Equal(7000.0, Ui.Field<double>(meter, "realRpm"));
+                Assert.False(Ui.Field<bool>(meter, "isGpsOn"));
+                slider.Value = 1;
+                Assert.Equal(2500.0, Ui.Field<double>(meter, "realRpm"));
+                Assert.True(Ui.Field<bool>(meter, "isGpsOn"));
+
+                // A file that is not a sequence of 32-byte rows is refused and changes nothing.
+                string bad = Path.Combine(dir, "bad.bin");
+                File.WriteAllBytes(bad, new byte[33]);
+                var captions = Ui.Answering(() => Assert.False(form.OpenDriveRecordFile(bad)));
+                Assert.Equal(new[] { "警告" }, captions);
+                Assert.Equal(2, slider.Maximum);
+                Assert.Equal(2500.0, Ui.Field<double>(meter, "realRpm"));
+            }
+        }
+
+        [Fact]
+        public void CreateConfigDialog_ReadsTheDevicesSettingsFileWhenTheFolderHasOne()
+        {
+            string dir = Ui.TempDir();
+            using (var dlg = MainForm.CreateConfigDialog(dir))
+            {
+                Assert.Null(dlg.SettingInfo);
+                Assert.Equal(dir, dlg.DefaultDirPath);
+            }
+
+            File.WriteAllBytes(Path.Combine(dir, CommonConst.FILE_NAME_SETINF),
+                SettingSimplexInfoTests.HeaderFile(SettingSimplexInfoTests.Item(0x00, 0x01, 0x02, 0x05), SettingSimplexInfoTests.Item(0x03, 0x01, 0x02)));
+            using (var dlg = MainForm.CreateConfigDialog(dir))
+            {
+                Assert.Equal(2, dlg.SettingInfo.GetBuzzAction());
+                Assert.Equal(new byte[] { 0x02, 0x05 }, dlg.SettingInfo.FileInfo);
+                Assert.Equal(new byte[] { 0x02, 0x05 }, Ui.Field<byte[]>(dlg, "fileInfo"));
+            }
+        }
+    }
+}
