@@ -34,14 +34,14 @@ namespace SportsDriveRecorder.Tests.Program
                 var meter = Ui.Get<SRpmMeterAnalog>(form, "meter");
                 var slider = Ui.Get<TrackBar>(form, "trbRow");
                 Assert.Equal(2, slider.Maximum);
-                Assert.Equal(1000.0, Ui.Field<double>(meter, "realRpm"));
+                Assert.Equal(1000.0, Ui.Get<double>(meter, "realRpm"));
 
                 slider.Value = 2;
-                Assert.Equal(7000.0, Ui.Field<double>(meter, "realRpm"));
-                Assert.False(Ui.Field<bool>(meter, "isGpsOn"));
+                Assert.Equal(7000.0, Ui.Get<double>(meter, "realRpm"));
+                Assert.False(Ui.Get<bool>(meter, "isGpsOn"));
                 slider.Value = 1;
-                Assert.Equal(2500.0, Ui.Field<double>(meter, "realRpm"));
-                Assert.True(Ui.Field<bool>(meter, "isGpsOn"));
+                Assert.Equal(2500.0, Ui.Get<double>(meter, "realRpm"));
+                Assert.True(Ui.Get<bool>(meter, "isGpsOn"));
 
                 // A file that is not a sequence of 32-byte rows is refused and changes nothing.
                 string bad = Path.Combine(dir, "bad.bin");
@@ -49,7 +49,7 @@ namespace SportsDriveRecorder.Tests.Program
                 var captions = Ui.Answering(() => Assert.False(form.OpenDriveRecordFile(bad)));
                 Assert.Equal(new[] { "警告" }, captions);
                 Assert.Equal(2, slider.Maximum);
-                Assert.Equal(2500.0, Ui.Field<double>(meter, "realRpm"));
+                Assert.Equal(2500.0, Ui.Get<double>(meter, "realRpm"));
             }
         }
 
@@ -69,7 +69,7 @@ namespace SportsDriveRecorder.Tests.Program
             {
                 Assert.Equal(2, dlg.SettingInfo.GetBuzzAction());
                 Assert.Equal(new byte[] { 0x02, 0x05 }, dlg.SettingInfo.FileInfo);
-                Assert.Equal(new byte[] { 0x02, 0x05 }, Ui.Field<byte[]>(dlg, "fileInfo"));
+                Assert.Equal(new byte[] { 0x02, 0x05 }, Ui.Get<byte[]>(dlg, "fileInfo"));
             }
         }
     }

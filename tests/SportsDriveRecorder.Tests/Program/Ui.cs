@@ -15,11 +15,6 @@ namespace SportsDriveRecorder.Tests.Program
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        public static T Field<T>(object obj, string name)
-        {
-            return (T)obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
-        }
-
         /// <summary>Raises the button's Click, wherever its tab page is.</summary>
         public static void Click(Form form, string button)
         {
