@@ -1,7 +1,7 @@
 namespace SportsDriveRecorder.Properties
 {
     /// <summary>
-    /// アプリ設定（ユーザー設定、既定値はApp.config）
+    /// アプリ設定（ユーザー設定、既定値はDefaultSettingValue）
     /// </summary>
     internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase
     {

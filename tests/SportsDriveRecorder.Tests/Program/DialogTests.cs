@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using SportsDriveRecorder.Const;
@@ -10,10 +11,59 @@ namespace SportsDriveRecorder.Tests.Program
 {
     public class AppConfigDialogTests
     {
+        /// <summary>
+        /// Starts the program in a domain of its own, under its own .config, runs the action once
+        /// the main window waits for input, then ends the program.
+        /// </summary>
+        private static void InProgram(string folder, CrossAppDomainDelegate action)
+        {
+            string exe = typeof(MainForm).Assembly.Location;
+            AppDomain domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe) });
+            try
+            {
+                domain.SetData("folder", folder);
+                domain.SetData("action", action);
+                domain.DoCallBack(RunActionWhenIdle);
+                domain.ExecuteAssembly(exe);
+                string failure = (string)domain.GetData("failure");
+                Assert.True(failure == null, failure);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void RunActionWhenIdle()
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Application.Idle -= idle;
+                try
+                {
+                    ((CrossAppDomainDelegate)AppDomain.CurrentDomain.GetData("action"))();
+                }
+                catch (Exception ex)
+                {
+                    AppDomain.CurrentDomain.SetData("failure", ex.ToString());
+                }
+                Application.Exit();
+            };
+            Application.Idle += idle;
+        }
+
         [Fact]
         public void Ok_RefusesAMissingFolderThenSavesEverySettingForTheNextStart()
         {
             string folder = Ui.TempDir();
+            InProgram(folder, SaveThroughTheDialog);
+            InProgram(folder, ReadAtTheNextStart);
+        }
+
+        private static void SaveThroughTheDialog()
+        {
+            string folder = (string)AppDomain.CurrentDomain.GetData("folder");
             AppSettings.Default.expDlgSpeedCut = true;
             AppSettings.Default.mapCarMarker = 2;
             AppSettings.Default.pathMyFolderDisp = folder;
@@ -42,9 +92,13 @@ namespace SportsDriveRecorder.Tests.Program
                 Assert.Equal(new[] { "情報" }, Ui.Answering(() => Ui.Click(dlg, "btnOk")));
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
             }
+        }
 
-            // A new instance reads the saved user settings, as the next start does.
-            var next = new AppSettings();
+        private static void ReadAtTheNextStart()
+        {
+            // The next start of the program reads the user settings that the first one saved.
+            string folder = (string)AppDomain.CurrentDomain.GetData("folder");
+            var next = AppSettings.Default;
             Assert.Equal(Path.Combine(folder, CommonConst.APP_TITLE_UNDER), next.pathMyFolder);
             Assert.Equal(folder, next.pathMyFolderDisp);
             Assert.True(next.expDlgPointCapture);
