@@ -137,6 +137,7 @@ namespace SportsDriveRecorder
             this.Controls.Add(this.menuStrip);
             this.MainMenuStrip = this.menuStrip;
             this.Name = "MainForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SportsDriveRecorder";
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
