@@ -31,6 +31,8 @@ namespace SportsDriveRecorder
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.mnuFile = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMyfolderRegist = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuMyfolderDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSetting = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAppConfig = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,6 +41,7 @@ namespace SportsDriveRecorder
             this.trbRow = new System.Windows.Forms.TrackBar();
             this.lblRow = new System.Windows.Forms.Label();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.openMp4FileDialog = new System.Windows.Forms.OpenFileDialog();
             this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
             this.menuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trbRow)).BeginInit();
@@ -58,6 +61,8 @@ namespace SportsDriveRecorder
             // 
             this.mnuFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mnuOpen,
+            this.mnuMyfolderRegist,
+            this.mnuMyfolderDelete,
             this.mnuExit});
             this.mnuFile.Name = "mnuFile";
             this.mnuFile.Text = "ファイル";
@@ -67,6 +72,18 @@ namespace SportsDriveRecorder
             this.mnuOpen.Name = "mnuOpen";
             this.mnuOpen.Text = "開く...";
             this.mnuOpen.Click += new System.EventHandler(this.mnuOpen_Click);
+            // 
+            // mnuMyfolderRegist
+            // 
+            this.mnuMyfolderRegist.Name = "mnuMyfolderRegist";
+            this.mnuMyfolderRegist.Text = "マイフォルダに登録...";
+            this.mnuMyfolderRegist.Click += new System.EventHandler(this.mnuMyfolderRegist_Click);
+            // 
+            // mnuMyfolderDelete
+            // 
+            this.mnuMyfolderDelete.Name = "mnuMyfolderDelete";
+            this.mnuMyfolderDelete.Text = "マイフォルダから削除...";
+            this.mnuMyfolderDelete.Click += new System.EventHandler(this.mnuMyfolderDelete_Click);
             // 
             // mnuExit
             // 
@@ -128,6 +145,11 @@ namespace SportsDriveRecorder
             // 
             this.openFileDialog.Title = "運転情報ファイルを開く";
             // 
+            // openMp4FileDialog
+            // 
+            this.openMp4FileDialog.Filter = "mp4ファイル (*.mp4)|*.mp4";
+            this.openMp4FileDialog.Multiselect = true;
+            // 
             // MainForm
             // 
             this.ClientSize = new System.Drawing.Size(320, 296);
@@ -152,6 +174,8 @@ namespace SportsDriveRecorder
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem mnuFile;
         private System.Windows.Forms.ToolStripMenuItem mnuOpen;
+        private System.Windows.Forms.ToolStripMenuItem mnuMyfolderRegist;
+        private System.Windows.Forms.ToolStripMenuItem mnuMyfolderDelete;
         private System.Windows.Forms.ToolStripMenuItem mnuExit;
         private System.Windows.Forms.ToolStripMenuItem mnuSetting;
         private System.Windows.Forms.ToolStripMenuItem mnuAppConfig;
@@ -160,6 +184,7 @@ namespace SportsDriveRecorder
         private System.Windows.Forms.TrackBar trbRow;
         private System.Windows.Forms.Label lblRow;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.OpenFileDialog openMp4FileDialog;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
     }
 }

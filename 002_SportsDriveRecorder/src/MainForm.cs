@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 using DataLibrary.MemoryCard.Types;
@@ -114,6 +115,125 @@ namespace SportsDriveRecorder
         }
 
         /// <summary>
+        /// マイフォルダに登録メニュー押下時の処理
+        /// </summary>
+        private void mnuMyfolderRegist_Click(object sender, EventArgs e)
+        {
+            openMp4FileDialog.FileName = string.Empty;
+            openMp4FileDialog.InitialDirectory = sdCardPath ?? string.Empty;
+            if (openMp4FileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                RegistMyfolder(openMp4FileDialog.FileNames);
+            }
+        }
+
+        /// <summary>
+        /// マイフォルダから削除メニュー押下時の処理
+        /// </summary>
+        private void mnuMyfolderDelete_Click(object sender, EventArgs e)
+        {
+            openMp4FileDialog.FileName = string.Empty;
+            openMp4FileDialog.InitialDirectory = FileUtil.CombinePath(Properties.Settings.Default.pathMyFolder, CommonConst.MYFOLDER_MOVE_PATH);
+            if (openMp4FileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                DeleteMyfolder(openMp4FileDialog.FileNames);
+            }
+        }
+
+        /// <summary>
+        /// SDカードのmp4ファイルをマイフォルダに登録する（移動保護ファイルを作成し、createMp4にコピー）
+        /// </summary>
+        /// <param name="mp4Files">登録するmp4ファイルのパス</param>
+        internal void RegistMyfolder(string[] mp4Files)
+        {
+            if (!CheckMyfolder())
+            {
+                return;
+            }
+            try
+            {
+                List<ChapterData> chapterList = mp4Files.Select(f => new ChapterData { PathMp4 = f }).ToList();
+                string openFileSource = Path.GetDirectoryName(mp4Files[0]);
+                string createMp4Path = FileUtil.CombinePath(Properties.Settings.Default.pathMyFolder, CommonConst.MYFOLDER_MOVE_PATH);
+                Directory.CreateDirectory(createMp4Path);
+
+                MyfolderManager manager = new MyfolderManager(Properties.Settings.Default.pathMyFolder, chapterList, null);
+                manager.SaveMoveFile(openFileSource);
+                manager.SavePrctFile(openFileSource);
+                foreach (ChapterData chp in chapterList)
+                {
+                    manager.CopyMoveFile(chp, createMp4Path);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowWarning(Loggers.GetMethodName(), ex, "マイフォルダに登録できません。");
+                return;
+            }
+            MessageBox.Show(this, "マイフォルダに登録しました。", "情報",
+                MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>
+        /// マイフォルダからmp4ファイルを削除する（移動保護ファイルの情報とcreateMp4のファイル）
+        /// </summary>
+        /// <param name="mp4Files">削除するmp4ファイルのパス</param>
+        internal void DeleteMyfolder(string[] mp4Files)
+        {
+            if (!CheckMyfolder())
+            {
+                return;
+            }
+            try
+            {
+                List<ChapterData> chapterList = mp4Files.Select(f => new ChapterData { PathMp4 = f }).ToList();
+                string openFileSource = Path.GetDirectoryName(mp4Files[0]);
+
+                MyfolderManager manager = new MyfolderManager(Properties.Settings.Default.pathMyFolder, chapterList, null);
+                manager.DeleteMoveFile(openFileSource);
+                manager.DeletePrctFile(openFileSource);
+                manager.DeleteMP4File();
+            }
+            catch (Exception ex)
+            {
+                ShowWarning(Loggers.GetMethodName(), ex, "マイフォルダから削除できません。");
+                return;
+            }
+            MessageBox.Show(this, "マイフォルダから削除しました。", "情報",
+                MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>
+        /// アプリ設定のマイフォルダ保存先があるか確認する（ないときは警告する）
+        /// </summary>
+        /// <returns>あるときtrue</returns>
+        private bool CheckMyfolder()
+        {
+            if (Directory.Exists(Properties.Settings.Default.pathMyFolderDisp))
+            {
+                return true;
+            }
+            MessageBox.Show(this, "「" + Properties.Settings.Default.pathMyFolderDisp + "」は有効なマイフォルダ保存先ではありません。", "警告",
+                MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            return false;
+        }
+
+        /// <summary>
+        /// 例外をログに書き、警告を表示する
+        /// </summary>
+        /// <param name="methodName">例外が起きたメソッド名</param>
+        /// <param name="ex">例外</param>
+        /// <param name="message">警告内容</param>
+        private void ShowWarning(string methodName, Exception ex, string message)
+        {
+            Loggers logger = new Loggers();
+            logger.Warn(string.Format("{0} 警告内容:{1}", methodName, ex.Message));
+            logger.Debug(ex);
+            MessageBox.Show(this, message, "警告",
+                MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>
         /// 運転情報ファイル（32バイトの行の並び）を開く
         /// </summary>
         /// <param name="path">ファイルパス</param>
@@ -137,11 +257,7 @@ namespace SportsDriveRecorder
             }
             catch (Exception ex)
             {
-                Loggers logger = new Loggers();
-                logger.Warn(string.Format("{0} 警告内容:{1}", Loggers.GetMethodName(), ex.Message));
-                logger.Debug(ex);
-                MessageBox.Show(this, "運転情報ファイルを読込めません。", "警告",
-                    MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                ShowWarning(Loggers.GetMethodName(), ex, "運転情報ファイルを読込めません。");
                 return false;
             }
 

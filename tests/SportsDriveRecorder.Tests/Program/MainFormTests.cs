@@ -7,6 +7,7 @@ using SportsDriveRecorder.Controls;
 using SportsDriveRecorder.Tests.DataLibrary;
 using SportsDriveRecorder.Types;
 using Xunit;
+using AppSettings = SportsDriveRecorder.Properties.Settings;
 
 namespace SportsDriveRecorder.Tests.Program
 {
@@ -70,6 +71,39 @@ namespace SportsDriveRecorder.Tests.Program
                 Assert.Equal(2, dlg.SettingInfo.GetBuzzAction());
                 Assert.Equal(new byte[] { 0x02, 0x05 }, dlg.SettingInfo.FileInfo);
                 Assert.Equal(new byte[] { 0x02, 0x05 }, Ui.Get<byte[]>(dlg, "fileInfo"));
+            }
+        }
+
+        [Fact]
+        public void MyfolderRegistAndDelete_WriteAndRemoveTheChaptersEntriesAndMp4()
+        {
+            string sd = Ui.TempDir(), saveTo = Ui.TempDir();
+            MyfolderManagerTests.WriteFiles(sd, (100, "20240301100000"), (200, "20240301110000"));
+            string mp4 = Path.Combine(sd, "20240301_100000.mp4");
+            File.WriteAllText(mp4, "movie");
+            AppSettings.Default.pathMyFolderDisp = saveTo;
+            AppSettings.Default.pathMyFolder = Path.Combine(saveTo, CommonConst.APP_TITLE_UNDER);
+            string myFolder = AppSettings.Default.pathMyFolder;
+            string copied = Path.Combine(myFolder, CommonConst.MYFOLDER_MOVE_PATH, "20240301_100000.mp4");
+
+            using (var form = new MainForm())
+            {
+                form.Show();
+                Assert.Equal(new[] { "情報" }, Ui.Answering(() => form.RegistMyfolder(new[] { mp4 })));
+                Assert.Equal(new[] { "20240301100000" }, MyfolderManagerTests.Names(myFolder, CommonConst.FILE_NAME_VREC, 64, 80));
+                Assert.Equal(new[] { "20240301100000" }, MyfolderManagerTests.Names(myFolder, CommonConst.FILE_NAME_PRCT, 512, 512));
+                Assert.Equal("movie", File.ReadAllText(copied));
+
+                Assert.Equal(new[] { "情報" }, Ui.Answering(() => form.DeleteMyfolder(new[] { copied })));
+                Assert.Null(MyfolderManagerTests.Names(myFolder, CommonConst.FILE_NAME_VREC, 64, 80));
+                Assert.Null(MyfolderManagerTests.Names(myFolder, CommonConst.FILE_NAME_PRCT, 512, 512));
+                Assert.False(File.Exists(copied));
+
+                // A save-to folder that does not exist is refused, and nothing is written.
+                AppSettings.Default.pathMyFolderDisp = Path.Combine(saveTo, "missing");
+                AppSettings.Default.pathMyFolder = Path.Combine(saveTo, "missing", CommonConst.APP_TITLE_UNDER);
+                Assert.Equal(new[] { "警告" }, Ui.Answering(() => form.RegistMyfolder(new[] { mp4 })));
+                Assert.False(Directory.Exists(AppSettings.Default.pathMyFolderDisp));
             }
         }
     }

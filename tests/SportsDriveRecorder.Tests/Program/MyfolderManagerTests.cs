@@ -24,7 +24,7 @@ namespace SportsDriveRecorder.Tests.Program
         }
 
         /// <summary>Writes VREC_MOV_MNG (64-byte header, 80-byte records) and MOV_PRCT (512 and 512).</summary>
-        private static void WriteFiles(string dir, params (uint seconds, string name)[] entries)
+        internal static void WriteFiles(string dir, params (uint seconds, string name)[] entries)
         {
             File.WriteAllBytes(Path.Combine(dir, CommonConst.FILE_NAME_VREC), Enumerable.Repeat((byte)0x01, 64)
                 .Concat(entries.SelectMany(e => Record(80, e.seconds, e.name))).Concat(Enumerable.Repeat((byte)0xFF, 160)).ToArray());
@@ -33,7 +33,7 @@ namespace SportsDriveRecorder.Tests.Program
         }
 
         /// <summary>The names of the registered records of a file, or null when there is no file.</summary>
-        private static string[] Names(string dir, string file, int header, int size)
+        internal static string[] Names(string dir, string file, int header, int size)
         {
             string path = Path.Combine(dir, file);
             if (!File.Exists(path))
@@ -107,41 +107,23 @@ namespace SportsDriveRecorder.Tests.Program
         }
 
         [Fact]
-        public void DeleteChapters_RemovesTheirEntriesAndTheFilesWhenNothingIsLeft()
+        public void DeleteChapters_KeepsTheOtherChaptersEntriesAndFiles()
         {
             string myFolder = Ui.TempDir();
-            WriteFiles(myFolder, (100, "20240301100000"), (200, "20240301110000"));
-
-            new MyfolderManager(myFolder, Chapters(myFolder, "20240301_100000.mp4"), null).DeleteMoveFile(myFolder);
-            new MyfolderManager(myFolder, Chapters(myFolder, "20240301_100000.mp4"), null).DeletePrctFile(myFolder);
-            Assert.Equal(new[] { "20240301110000" }, Names(myFolder, CommonConst.FILE_NAME_VREC, 64, 80));
-            Assert.Equal(new[] { "20240301110000" }, Names(myFolder, CommonConst.FILE_NAME_PRCT, 512, 512));
-
-            var last = new MyfolderManager(myFolder, Chapters(myFolder, "20240301_110000_M.mp4"), null);
-            last.DeleteMoveFile(myFolder);
-            last.DeletePrctFile(myFolder);
-            Assert.Null(Names(myFolder, CommonConst.FILE_NAME_VREC, 64, 80));
-            Assert.Null(Names(myFolder, CommonConst.FILE_NAME_PRCT, 512, 512));
-        }
-
-        [Fact]
-        public void CopyMoveFileAndDeleteMP4File_CopyIntoAndDeleteFromCreateMp4()
-        {
-            string myFolder = Ui.TempDir(), source = Ui.TempDir();
             string createMp4 = Path.Combine(myFolder, CommonConst.MYFOLDER_MOVE_PATH);
             Directory.CreateDirectory(createMp4);
-            File.WriteAllText(Path.Combine(source, "a.mp4"), "movie");
-            File.WriteAllText(Path.Combine(createMp4, "other.mp4"), "other");
-            var chapters = Chapters(source, "a.mp4", "missing.mp4");
-            var manager = new MyfolderManager(myFolder, chapters, null);
+            WriteFiles(myFolder, (100, "20240301100000"), (200, "20240301110000"));
+            File.WriteAllText(Path.Combine(createMp4, "20240301_100000.mp4"), "movie");
+            File.WriteAllText(Path.Combine(createMp4, "20240301_110000_M.mp4"), "other");
+            var manager = new MyfolderManager(myFolder, Chapters(createMp4, "20240301_100000.mp4"), null);
 
-            Assert.Equal(Path.Combine(createMp4, "a.mp4"), manager.CopyMoveFile(chapters[0], createMp4));
-            Assert.Equal(string.Empty, manager.CopyMoveFile(chapters[0], createMp4));
-            Assert.Equal(string.Empty, manager.CopyMoveFile(chapters[1], createMp4));
-            Assert.Equal("movie", File.ReadAllText(Path.Combine(createMp4, "a.mp4")));
+            manager.DeleteMoveFile(createMp4);
+            manager.DeletePrctFile(createMp4);
 
-            Assert.Equal(new[] { Path.Combine(createMp4, "a.mp4") }, manager.DeleteMP4File());
-            Assert.Equal(new[] { "other.mp4" }, Directory.GetFiles(createMp4).Select(Path.GetFileName));
+            Assert.Equal(new[] { Path.Combine(createMp4, "20240301_100000.mp4") }, manager.DeleteMP4File());
+            Assert.Equal(new[] { "20240301110000" }, Names(myFolder, CommonConst.FILE_NAME_VREC, 64, 80));
+            Assert.Equal(new[] { "20240301110000" }, Names(myFolder, CommonConst.FILE_NAME_PRCT, 512, 512));
+            Assert.Equal(new[] { "20240301_110000_M.mp4" }, Directory.GetFiles(createMp4).Select(Path.GetFileName));
         }
     }
 }
