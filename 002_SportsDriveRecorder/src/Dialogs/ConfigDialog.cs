@@ -129,7 +129,7 @@ namespace SportsDriveRecorder.Dialogs
                         try
                         {
                             int? qualityMode = settingInfo.GetQualityMode();
-                            if (qualityMode.HasValue && SettingInfo.checkRange(qualityMode.Value, (int)QualityModeValue.High, (int)QualityModeValue.Long))
+                            if (qualityMode.HasValue && SettingInfo.checkRange(qualityMode.Value, (int)QualityModeValue.High, (int)QualityModeValue.Standard))
                             {
                                 cmbQuality.SelectedValue = qualityMode.Value;
                             }

@@ -153,6 +153,13 @@ namespace SportsDriveRecorder.Tests.Program
                 Assert.Equal(0.40M, Ui.Get<NumericUpDown>(dlg, "nmrDtlSurveilSns").Value);
                 Assert.True(Ui.Get<RadioButton>(dlg, "rdoAlwaysRecording30").Checked);
             }
+
+            // A quality mode with no row in the combo box keeps the default too.
+            info.SetQualityMode(2);
+            using (var dlg = Open(Ui.TempDir(), info))
+            {
+                Assert.Equal(1, Ui.Get<ComboBox>(dlg, "cmbQuality").SelectedValue);
+            }
         }
 
         [Fact]
