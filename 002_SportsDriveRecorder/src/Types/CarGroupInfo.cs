@@ -194,9 +194,16 @@ namespace SportsDriveRecorder.Types
 
         public override int GetHashCode()
         {
-            // This is the hash of the array reference, so two equal objects usually give different
-            // hashes.
-            return this.GetOutputData().GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                // The hash is built from the same bytes Equals compares, as in SettingSimplexInfo.
+                foreach (byte b in this.GetOutputData())
+                {
+                    hash = (hash * 31) + b;
+                }
+                return hash;
+            }
         }
         #endregion
 

@@ -438,8 +438,16 @@ namespace SportsDriveRecorder.Types
 
 		public override int GetHashCode()
 		{
-			// This uses the reference hash of a new array, not of its contents.
-			return this.GetOutputData().GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				// The hash is built from the same bytes Equals compares, as in SettingSimplexInfo.
+				foreach (byte b in this.GetOutputData())
+				{
+					hash = (hash * 31) + b;
+				}
+				return hash;
+			}
 		}
 
 

@@ -33,6 +33,7 @@ namespace SportsDriveRecorder.Tests.Program
             var loaded = new CarNumInfo(info.FileInfo);
             loaded.Load(path);
             Assert.True(info.Equals(loaded));
+            Assert.Equal(info.GetHashCode(), loaded.GetHashCode());
             Assert.Equal("password-of-20-chars", loaded.GetWifiPassword());
 
             // The camera values are written big-endian under the group codes the settings read.
@@ -69,6 +70,7 @@ namespace SportsDriveRecorder.Tests.Program
             var loaded = new CarGroupInfo(info.FileInfo);
             loaded.Load(path);
             Assert.True(info.Equals(loaded));
+            Assert.Equal(info.GetHashCode(), loaded.GetHashCode());
             loaded.CarManage = new byte[] { 1, 2, 3, 4, 6 };
             Assert.False(info.Equals(loaded));
         }
