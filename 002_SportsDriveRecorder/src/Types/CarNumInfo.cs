@@ -349,13 +349,18 @@ namespace SportsDriveRecorder.Types
 		{
 			// 初期化
 			fileInfo = null;
-			// companyCD and the camera fields are not cleared here, so values not found in the
-			// file keep their earlier contents.
+			companyCD = null;
 			carNum = null;
 			wifiPassword1 = null;
 			wifiPassword2 = null;
 			wifiPassword3 = null;
 			wifiPassword4 = null;
+			camHeight = null;
+			camPosition = null;
+			camYaw = null;
+			camPitch = null;
+			camRoll = null;
+			camCalibration = null;
 
 			byte[] buff = null;
 			// ファイル読込
@@ -459,14 +464,18 @@ namespace SportsDriveRecorder.Types
 		{
 			// 初期化
 			fileInfo = null;
-			// Camera fields are not cleared, so values carry over when they are absent from the
-			// file.
 			carNum = null;
 			companyCD = null;
 			wifiPassword1 = null;
 			wifiPassword2 = null;
 			wifiPassword3 = null;
 			wifiPassword4 = null;
+			camHeight = null;
+			camPosition = null;
+			camYaw = null;
+			camPitch = null;
+			camRoll = null;
+			camCalibration = null;
 
 			byte[] buff = null;
 			// ファイル読込

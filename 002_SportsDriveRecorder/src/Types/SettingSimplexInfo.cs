@@ -644,6 +644,7 @@ namespace SportsDriveRecorder.Types
             //初期化
             fileInfo = null;
             datetime = null;
+            deviceType = null;
             security1 = null;
             security2 = null;
             buzzAction = null;
@@ -700,6 +701,7 @@ namespace SportsDriveRecorder.Types
             //初期化
             fileInfo = null;
             datetime = null;
+            deviceType = null;
             security1 = null;
             security2 = null;
             buzzAction = null;
