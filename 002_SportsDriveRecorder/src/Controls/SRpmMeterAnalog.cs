@@ -290,6 +290,8 @@ namespace SportsDriveRecorder.Controls
         {
             if (frame.GPS)
             {
+                // Going back from GPS off to on shows the normal needle again, likewise.
+                if (!isGpsOn) this.Invalidate();
                 isGpsOn = true;
             }
             else
@@ -340,10 +342,13 @@ namespace SportsDriveRecorder.Controls
         private void UpdateImgeHand()
         {
             // Until a needle image and both centers are set, no needle is prepared and DrawHand
-            // draws nothing.
-            if (imgOrgHand == null || posHandCenter.X <= 0 || posMeterCenter.X <= 0)
+            // draws the dial alone. The needle's pivot Y divides the scale below.
+            if (imgOrgHand == null || posHandCenter.X <= 0 || posHandCenter.Y <= 0 || posMeterCenter.X <= 0)
             {
+                if (imgHand != null) imgHand.Dispose();
+                if (imgHandGpsOff != null) imgHandGpsOff.Dispose();
                 imgHand = null;
+                imgHandGpsOff = null;
                 return; ;
             }
 
@@ -396,7 +401,12 @@ namespace SportsDriveRecorder.Controls
         /// <param name="g"></param>
         private void DrawHand(Graphics g)
         {
-            if (imgHand == null) return;
+            if (imgHand == null)
+            {
+                if (imgMeter != null)
+                    g.DrawImage(imgMeter, 0, 0, this.Width, this.Height);
+                return;
+            }
 
             Bitmap imgSrc;
             // Falls back to the normal needle when no GPS-off bitmap exists.
@@ -482,6 +492,8 @@ namespace SportsDriveRecorder.Controls
                 {
                     components.Dispose();
                 }
+                if (imgHand != null) imgHand.Dispose();
+                if (imgHandGpsOff != null) imgHandGpsOff.Dispose();
             }
             base.Dispose(disposing);
         }
