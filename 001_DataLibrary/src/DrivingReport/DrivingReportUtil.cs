@@ -596,14 +596,14 @@ namespace DataLibrary.DrivingReport
                 if (file.Name.CompareTo("DrivingReport_" + ddr.Date.Replace("/", string.Empty).Substring(0, 6) + ".xml") <= 0)
                 {
                     int day;
-                    // In the report's own month the scan starts at the report's own day and walks
-                    // backwards, so the current day itself is included if it is already stored.
+                    // In the report's own month the scan starts the day before the report's own day
+                    // and walks backwards, so the current day is left out even if already stored.
                     if (file.Name.Equals("DrivingReport_" + ddr.Date.Replace("/", string.Empty).Substring(0, 6) + ".xml"))
                     {
-                        day = int.Parse(ddr.Date.Replace("/", string.Empty).Substring(6, 2));
+                        day = int.Parse(ddr.Date.Replace("/", string.Empty).Substring(6, 2)) - 1;
                         // On the 1st of a month the current file holds no earlier day to walk, so
                         // that file is skipped and the scan continues with the previous month.
-                        if (day == 1)
+                        if (day == 0)
                         {
                             continue;
                         }
