@@ -299,7 +299,7 @@ namespace SportsDriveRecorder.Controls
                 isGpsOn = false;
                 // Going from GPS on to GPS off must show the other needle image even if the rpm
                 // does not change.
-                this.Invalidate();  //GPSがOFFになったときだけ更新
+                this.Invalidate();  //GPSがOFFのときは更新
             }
 
             double wk = realRpm;
