@@ -98,7 +98,7 @@ namespace DataLibrary.DrivingReport
             {
                 // Rebuilds the name from the number, so the case of the name returned can differ
                 // from the file on disk.
-                ret = string.Format("{0}_{1:d6}.xml", "DrivingReport", nLastFileYYYYMM);
+                ret = string.Format("{0}_{1:d6}.xml", DrivingReportConst.DRIVING_REPORT_FILE_TAG_NAME, nLastFileYYYYMM);
             }
 
             return ret;
@@ -111,7 +111,7 @@ namespace DataLibrary.DrivingReport
         public static string GetFileName(string date)
         {
             string fileName = string.Empty;
-            string fileHeader = "DrivingReport";
+            string fileHeader = DrivingReportConst.DRIVING_REPORT_FILE_TAG_NAME;
 
             return string.Format("{0}_{1:d6}.xml", fileHeader, date.Replace("/", string.Empty).Substring(0, 6));
         }
@@ -476,50 +476,50 @@ namespace DataLibrary.DrivingReport
                 {
                     switch (ra)
                     {
-                        case 1: sb.AppendLine("もう少し運転技術向上させるために努力しましょう。");
+                        case 1: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_01);
                             break;
-                        case 2: sb.AppendLine("事故を起こさないためにも、しっかり練習していきましょう。");
+                        case 2: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_02);
                             break;
-                        case 3: sb.AppendLine("落ち着いて運転できるところで練習しましょう。");
+                        case 3: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_03);
                             break;
-                        case 4: sb.AppendLine("運転中ヒヤッとしたことがありませんか？");
+                        case 4: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_04);
                             break;
-                        case 5: sb.AppendLine("100点を目指して運転技術を１つずつ上げていきましょう。");
+                        case 5: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_05);
                             break;
-                        case 6: sb.AppendLine("危険運転につながらないよう、一層努力していきましょう。");
+                        case 6: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_06);
                             break;
-                        case 7: sb.AppendLine("運転技術を一定の水準に達すよう頑張りましょう。");
+                        case 7: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_07);
                             break;
-                        case 8: sb.AppendLine("ペーパードライバレベルです。レベルアップに期待しています。");
+                        case 8: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_08);
                             break;
-                        case 9: sb.AppendLine("ご家族を心配させないように、安全な運転をしていきましょう。");
+                        case 9: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_09);
                             break;
-                        case 10: sb.AppendLine("無理な運転をしないように、お願いします。");
+                        case 10: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_C_10);
                             break;
                     }
                 } else if (totalScore < 85)
                 {
                     switch (ra)
                     {
-                        case 1: sb.AppendLine("もう少し運転技術を磨きましょう。");
+                        case 1: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_01);
                             break;
-                        case 2: sb.AppendLine("まだまだ運転技術が不足しています。");
+                        case 2: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_02);
                             break;
-                        case 3: sb.AppendLine("自分の運転を振り返って、運転技術を向上させましょう。");
+                        case 3: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_03);
                             break;
-                        case 4: sb.AppendLine("もう少し安全運転を心がけましょう。");
+                        case 4: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_04);
                             break;
-                        case 5: sb.AppendLine("運転技術がまだまだ向上できます。");
+                        case 5: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_05);
                             break;
-                        case 6: sb.AppendLine("重大な問題はありませんが、1歩ずつ改善していきましょう。");
+                        case 6: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_06);
                             break;
-                        case 7: sb.AppendLine("一定の水準に達しています。");
+                        case 7: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_07);
                             break;
-                        case 8: sb.AppendLine("グリーンドライバレベルです。初心者の運転技術です。");
+                        case 8: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_08);
                             break;
-                        case 9: sb.AppendLine("やや不安定な運転です。同乗者に恐怖を感じさせていませんか？");
+                        case 9: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_09);
                             break;
-                        case 10: sb.AppendLine("同乗者がいても安心できるような運転をしましょう。");
+                        case 10: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_B_10);
                             break;
                     }
                 }
@@ -527,25 +527,25 @@ namespace DataLibrary.DrivingReport
                 {
                     switch (ra)
                     {
-                        case 1: sb.AppendLine("まずまずの運転技術です。");
+                        case 1: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_01);
                             break;
-                        case 2: sb.AppendLine("最高ランクを目指して、安全運転を心がけましょう。");
+                        case 2: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_02);
                             break;
-                        case 3: sb.AppendLine("良い運転技術です。あともう少しの意識で最高ランクです。");
+                        case 3: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_03);
                             break;
-                        case 4: sb.AppendLine("更なる改善が見込めます。");
+                        case 4: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_04);
                             break;
-                        case 5: sb.AppendLine("運転技術が良好です。");
+                        case 5: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_05);
                             break;
-                        case 6: sb.AppendLine("安全運転が適切に行われています。");
+                        case 6: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_06);
                             break;
-                        case 7: sb.AppendLine("高水準な運転技術に達しています。");
+                        case 7: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_07);
                             break;
-                        case 8: sb.AppendLine("ブルードライバレベルです。後少し頑張れば、ゴールドドライバになりますよ。");
+                        case 8: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_08);
                             break;
-                        case 9: sb.AppendLine("良い運転技術です。ご家族も安心して乗れますよ。");
+                        case 9: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_09);
                             break;
-                        case 10: sb.AppendLine("同乗者も安心して乗れる運転技術を持っています。");
+                        case 10: sb.AppendLine(DrivingReportConst.TOTAL_SCORE_COMMENT_A_10);
                             break;
                     }
                 }
@@ -553,25 +553,25 @@ namespace DataLibrary.DrivingReport
                 {
                     switch (ra)
                     {
-                        case 1: sb.Append("すばらしい運転技術です。他の人にも教えてあげましょう。");
+                        case 1: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_01);
                             break;
-                        case 2: sb.Append("最高ランクの運転です。みんなに自慢できる運転技術です。");
+                        case 2: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_02);
                             break;
-                        case 3: sb.Append("すばらしい運転技術です。あなたの助手席に乗ると感銘を受ける人も多いでしょう。");
+                        case 3: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_03);
                             break;
-                        case 4: sb.Append("理想的です。そのまま維持しましょう。");
+                        case 4: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_04);
                             break;
-                        case 5: sb.Append("運転技術が特に優れています。");
+                        case 5: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_05);
                             break;
-                        case 6: sb.Append("運転技術が秀でています。");
+                        case 6: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_06);
                             break;
-                        case 7: sb.Append("最高水準な運転技術に達しています。");
+                        case 7: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_07);
                             break;
-                        case 8: sb.Append("ゴールドドライバレベルです。そのまま維持してください。");
+                        case 8: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_08);
                             break;
-                        case 9: sb.Append("素晴らしい運転技術です。ご家族の誇り、子供のお手本です。");
+                        case 9: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_09);
                             break;
-                        case 10: sb.Append("運転のお手本です。素晴らしい運転技術を持っていますね。");
+                        case 10: sb.Append(DrivingReportConst.TOTAL_SCORE_COMMENT_S_10);
                             break;
                     }
                 }
@@ -725,19 +725,19 @@ namespace DataLibrary.DrivingReport
                             // The literal backslash-n is written on purpose; the final Replace
                             // turns real line breaks into the same two-character sequence, so the
                             // stored comment holds "\n" markers instead of CR/LF.
-                            sb.AppendLine("アクセル操作技術が向上しています。\\nさらなる向上のために、");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_ACCEL_A);
                             break;
                         case DrivingReportConst.CheckItem.Brake:
-                            sb.AppendLine("ブレーキ操作技術が向上しています。\\nさらなる向上のために、");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_BRAKE_A);
                             break;
                         case DrivingReportConst.CheckItem.Handle:
-                            sb.AppendLine("ハンドル操作技術が向上しています。\\nさらなる向上のために、");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_HANDLE_A);
                             break;
                         case DrivingReportConst.CheckItem.Distance:
-                            sb.AppendLine("車間距離感覚が向上しています。\\nさらなる向上のために、");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_DISTANCE_A);
                             break;
                         case DrivingReportConst.CheckItem.Stable:
-                            sb.AppendLine("安定走行技術が向上しています。\\nさらなる向上のために、");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_STABLE_A);
                             break;
                     }
                 }
@@ -767,19 +767,19 @@ namespace DataLibrary.DrivingReport
                     switch (target)
                     {
                         case DrivingReportConst.CheckItem.Accel:
-                            sb.AppendLine("アクセル操作技術が低下しています。");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_ACCEL_B);
                             break;
                         case DrivingReportConst.CheckItem.Brake:
-                            sb.AppendLine("ブレーキ操作技術が低下しています。");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_BRAKE_B);
                             break;
                         case DrivingReportConst.CheckItem.Handle:
-                            sb.AppendLine("ハンドル操作技術が低下しています。");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_HANDLE_B);
                             break;
                         case DrivingReportConst.CheckItem.Distance:
-                            sb.AppendLine("車間距離感覚が低下しています。");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_DISTANCE_B);
                             break;
                         case DrivingReportConst.CheckItem.Stable:
-                            sb.AppendLine("安定走行技術が低下しています。");
+                            sb.AppendLine(DrivingReportConst.UP_DOWN_COMMENT_STABLE_B);
                             break;
                     }
                 }
@@ -850,121 +850,121 @@ namespace DataLibrary.DrivingReport
                 {
                     case DrivingReportConst.CheckItem.Accel: switch (idx2)
                                                              {
-                                                                 case 1: sb.Append("焦らなくて済む速度で走行しましょう。");
+                                                                 case 1: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_1);
                                                                      break;
-                                                                 case 2: sb.Append("緩やかに加速する意識を持ちましょう。");
+                                                                 case 2: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_2);
                                                                      break;
-                                                                 case 3: sb.Append("必要な時に必要なだけ踏むように意識しましょう。");
+                                                                 case 3: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_3);
                                                                      break;
-                                                                 case 4: sb.Append("アクセルをゆっくり踏みましょう。");
+                                                                 case 4: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_4);
                                                                      break;
-                                                                 case 5: sb.Append("アクセル操作のしやすい位置に座って運転しましょう。");
+                                                                 case 5: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_5);
                                                                      break;
-                                                                 case 6: sb.Append("ペダルはかかとを床につけ、足の指の付け根あたりで踏み込みましょう。");
+                                                                 case 6: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_6);
                                                                      break;
-                                                                 case 7: sb.Append("エコ運転のために発車時は最初の5秒で20Km/hが目安です。");
+                                                                 case 7: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_7);
                                                                      break;
-                                                                 case 8: sb.Append("走行中は、なるべく一定のスピードとなるよう心がけましょう。");
+                                                                 case 8: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_8);
                                                                      break;
-                                                                 case 9: sb.Append("焦って運転しないように余裕を持って行動しましょう。");
+                                                                 case 9: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_9);
                                                                      break;
-                                                                 case 10: sb.Append("法定速度を意識して運転しましょう。"); 
+                                                                 case 10: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_ACCEL_10); 
                                                                      break;
                                                              }
                         break;
                     case DrivingReportConst.CheckItem.Brake: switch (idx2)
                                                              {
-                                                                 case 1: sb.Append("停止までにかかる距離を意識して運転しましょう。");
+                                                                 case 1: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_1);
                                                                      break;
-                                                                 case 2: sb.Append("スムーズにブレーキできる座席位置に調整しましょう。");
+                                                                 case 2: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_2);
                                                                      break;
-                                                                 case 3: sb.Append("ブレーキを徐々にゆっくりと踏む操作を心がけましょう。");
+                                                                 case 3: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_3);
                                                                      break;
-                                                                 case 4: sb.Append("ブレーキ操作のしやすい位置に座って運転しましょう。");
+                                                                 case 4: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_4);
                                                                      break;
-                                                                 case 5: sb.Append("周囲の交通状況に目を配り、余裕を持った運転を心掛けてください。");
+                                                                 case 5: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_5);
                                                                      break;
-                                                                 case 6: sb.Append("交差点付近では、前車の急減速に注意しましょう。"); 
+                                                                 case 6: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_6); 
                                                                      break;
-                                                                 case 7: sb.Append("前車との車間距離を十分とりましょう。");
+                                                                 case 7: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_7);
                                                                      break;
-                                                                 case 8: sb.Append("スピードを出し過ぎないように心がけましょう。");
+                                                                 case 8: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_8);
                                                                      break;
-                                                                 case 9: sb.Append("見通しが悪い道路での飛び出しには注意しましょう。");
+                                                                 case 9: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_9);
                                                                      break;
-                                                                 case 10: sb.Append("下り坂ではエンジンブレーキを使いましょう。");
+                                                                 case 10: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_BRAKE_10);
                                                                      break;
                                                              }
                         break;
                     case DrivingReportConst.CheckItem.Handle: switch (idx2)
                                                               {
-                                                                  case 1: sb.Append("ゆっくりとハンドル操作できる速度で走行しましょう。");
+                                                                  case 1: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_1);
                                                                       break;
-                                                                  case 2: sb.Append("クロスハンドルや送りハンドルをしっかり身につけましょう。");
+                                                                  case 2: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_2);
                                                                       break;
-                                                                  case 3: sb.Append("スピードの出し過ぎに注意しましょう。");
+                                                                  case 3: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_3);
                                                                       break;
-                                                                  case 4: sb.Append("ハンドル操作のしやすい位置に座って運転しましょう。");
+                                                                  case 4: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_4);
                                                                       break;
-                                                                  case 5: sb.Append("ゆっくりと方向転換できる速度で走行しましょう。");
+                                                                  case 5: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_5);
                                                                       break;
-                                                                  case 6: sb.Append("ハンドルの持ち手は10時10分の位置が基本です。");
+                                                                  case 6: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_6);
                                                                       break;
-                                                                  case 7: sb.Append("カーブの前では十分減速しましょう。");
+                                                                  case 7: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_7);
                                                                       break;
-                                                                  case 8: sb.Append("カーブの先を見ながらハンドル調整をしましょう。"); 
+                                                                  case 8: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_8); 
                                                                       break;
-                                                                  case 9: sb.Append("右左折する前に十分減速しましょう。"); 
+                                                                  case 9: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_9); 
                                                                       break;
-                                                                  case 10: sb.Append("常に内輪差を意識して曲がりましょう。");
+                                                                  case 10: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_HANDLE_10);
                                                                       break;
                                                               }
                         break;
                     case DrivingReportConst.CheckItem.Distance: switch (idx2)
                                                                 {
-                                                                    case 1: sb.Append("先の交通状況も意識して運転しましょう。");
+                                                                    case 1: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_1);
                                                                         break;
-                                                                    case 2: sb.Append("危険回避ができる距離を保って運転しましょう。");
+                                                                    case 2: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_2);
                                                                         break;
-                                                                    case 3: sb.Append("前の車が走行してから2秒または、3秒後に同じ場所を通るようにしましょう。");
+                                                                    case 3: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_3);
                                                                         break;
-                                                                    case 4: sb.Append("前の車が急ブレーキを踏んでも対応できる距離で走行しましょう。");
+                                                                    case 4: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_4);
                                                                         break;
-                                                                    case 5: sb.Append("十分すぎると思うぐらい車間距離を取って運転しましょう。");
+                                                                    case 5: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_5);
                                                                         break;
-                                                                    case 6: sb.Append("高速では、時速（Km/h)と同じだけ車間距離（m)をとりましょう。");
+                                                                    case 6: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_6);
                                                                         break;
-                                                                    case 7: sb.Append("一般道では、時速(Km/h)－15の車間距離(m)は取りましょう。");
+                                                                    case 7: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_7);
                                                                         break;
-                                                                    case 8: sb.Append("前の車が危険な車両と想定して運転しましょう。");
+                                                                    case 8: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_8);
                                                                         break;
-                                                                    case 9: sb.Append("急な割り込みがあっても、焦らず車間距離を取りましょう。 ");
+                                                                    case 9: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_9);
                                                                         break;
-                                                                    case 10: sb.Append("無理な割り込みはやめましょう。");
+                                                                    case 10: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_DISTANCE_10);
                                                                         break;
                                                                 }
                         break;
                     case DrivingReportConst.CheckItem.Stable: switch (idx2)
                                                               {
-                                                                  case 1: sb.Append("疲れを感じたら無理せず休憩を取りましょう。");
+                                                                  case 1: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_1);
                                                                       break;
-                                                                  case 2: sb.Append("両手でしっかりハンドルを握って、車体を安定させましょう。");
+                                                                  case 2: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_2);
                                                                       break;
-                                                                  case 3: sb.Append("ハンドルの切り具合に注意しましょう。");
+                                                                  case 3: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_3);
                                                                       break;
-                                                                  case 4: sb.Append("目先だけでなく、遠くの目線で走行しましょう。");
+                                                                  case 4: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_4);
                                                                       break;
-                                                                  case 5: sb.Append("キープレフトを行うなど、車線に沿って走行しましょう。");
+                                                                  case 5: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_5);
                                                                       break;
-                                                                  case 6: sb.Append("運転中に周りに気を取られないよう注意しましょう。");
+                                                                  case 6: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_6);
                                                                       break;
-                                                                  case 7: sb.Append("長距離運転では計画的に休憩を取りましょう。");
+                                                                  case 7: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_7);
                                                                       break;
-                                                                  case 8: sb.Append("カーナビゲーションなどの機器の操作は停車してから行いましょう。");
+                                                                  case 8: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_8);
                                                                       break;
-                                                                  case 9: sb.Append("自分が落ち着いた気分になれる環境で運転しましょう。");
+                                                                  case 9: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_9);
                                                                       break;
-                                                                  case 10: sb.Append("片手運転は止めましょう。");
+                                                                  case 10: sb.Append(DrivingReportConst.ONE_POINT_ADVICE_STABLE_10);
                                                                       break;
                                                               }
                         break;
