@@ -263,7 +263,7 @@ namespace SportsDriveRecorder
 
             driveInfoList = list;
             sdCardPath = Path.GetDirectoryName(Path.GetFullPath(path));
-            this.Text = "SportsDriveRecorder - " + Path.GetFileName(path);
+            this.Text = CommonConst.APP_TITLE_UNDER + " - " + Path.GetFileName(path);
             trbRow.Maximum = driveInfoList.Count - 1;
             trbRow.Value = 0;
             trbRow.Enabled = true;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using DataLibrary.Util;
 using SportsDriveRecorder.Const;
+using WebMapControl;
 
 namespace SportsDriveRecorder.Dialogs {
     public partial class AppConfigDialog : CustomDialog {
@@ -30,16 +31,16 @@ namespace SportsDriveRecorder.Dialogs {
             // The marker setting uses 0 for default and 1 to 3 for types 1 to 3, matching the
             // order of the radio buttons. Any other value leaves no button checked.
             switch (Properties.Settings.Default.mapCarMarker) {
-                case 0:
+                case (int)MapCarMarkerType.Default:
                     rdbCarDefalt.Checked = true;
                     break;
-                case 1:
+                case (int)MapCarMarkerType.Type1:
                     rdbCarType1.Checked = true;
                     break;
-                case 2:
+                case (int)MapCarMarkerType.Type2:
                     rdbCarType2.Checked = true;
                     break;
-                case 3:
+                case (int)MapCarMarkerType.Type3:
                     rdbCarType3.Checked = true;
                     break;
                 default:
@@ -103,13 +104,13 @@ namespace SportsDriveRecorder.Dialogs {
                 // If no button is checked, none of these branches runs and the stored marker value
                 // stays as it was.
                 if (rdbCarDefalt.Checked) {
-                    Properties.Settings.Default.mapCarMarker = 0;
+                    Properties.Settings.Default.mapCarMarker = (int)MapCarMarkerType.Default;
                 } else if (rdbCarType1.Checked) {
-                    Properties.Settings.Default.mapCarMarker = 1;
+                    Properties.Settings.Default.mapCarMarker = (int)MapCarMarkerType.Type1;
                 } else if (rdbCarType2.Checked) {
-                    Properties.Settings.Default.mapCarMarker = 2;
+                    Properties.Settings.Default.mapCarMarker = (int)MapCarMarkerType.Type2;
                 } else if (rdbCarType3.Checked) {
-                    Properties.Settings.Default.mapCarMarker = 3;
+                    Properties.Settings.Default.mapCarMarker = (int)MapCarMarkerType.Type3;
                 }
 
                 // Save and all the assignments above are inside the try block, so a write failure

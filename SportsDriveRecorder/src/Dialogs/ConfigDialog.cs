@@ -91,29 +91,29 @@ namespace SportsDriveRecorder.Dialogs
                 // them. The Id values must match the enum ordinals below.
                 if (tblQuality.Rows.Count == 0)
                 {
-                    tblQuality.Rows.Add(0, "高画質");
-                    tblQuality.Rows.Add(1, "標準");
+                    tblQuality.Rows.Add((int)QualityModeValue.High, "高画質");
+                    tblQuality.Rows.Add((int)QualityModeValue.Standard, "標準");
                 }
 
                 if (tblBuzzerAction.Rows.Count == 0)
                 {
-                    tblBuzzerAction.Rows.Add(0, "小");
-                    tblBuzzerAction.Rows.Add(1, "大");
-                    tblBuzzerAction.Rows.Add(2, "消音");
+                    tblBuzzerAction.Rows.Add((int)BuzzerValue.Small, "小");
+                    tblBuzzerAction.Rows.Add((int)BuzzerValue.Big, "大");
+                    tblBuzzerAction.Rows.Add((int)BuzzerValue.Mute, "消音");
                 }
 
                 if (tblBuzzerOperation.Rows.Count == 0)
                 {
-                    tblBuzzerOperation.Rows.Add(0, "小");
-                    tblBuzzerOperation.Rows.Add(1, "大");
-                    tblBuzzerOperation.Rows.Add(2, "消音");
+                    tblBuzzerOperation.Rows.Add((int)BuzzerValue.Small, "小");
+                    tblBuzzerOperation.Rows.Add((int)BuzzerValue.Big, "大");
+                    tblBuzzerOperation.Rows.Add((int)BuzzerValue.Mute, "消音");
                 }
 
                 if (tblBuzzerNoCard.Rows.Count == 0)
                 {
-                    tblBuzzerNoCard.Rows.Add(0, "小");
-                    tblBuzzerNoCard.Rows.Add(1, "大");
-                    tblBuzzerNoCard.Rows.Add(2, "消音");
+                    tblBuzzerNoCard.Rows.Add((int)BuzzerValue.Small, "小");
+                    tblBuzzerNoCard.Rows.Add((int)BuzzerValue.Big, "大");
+                    tblBuzzerNoCard.Rows.Add((int)BuzzerValue.Mute, "消音");
                 }
 
                 // Defaults go in first. A setting that is null or out of range is then skipped and
