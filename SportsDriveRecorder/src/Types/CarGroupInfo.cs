@@ -21,7 +21,7 @@ namespace SportsDriveRecorder.Types
         /// <summary>
         /// データ無し
         /// </summary>
-        private const byte NODATA = (byte)'\xff';
+        private const byte NODATA = 0xFF;
         /// <summary>
         /// NULL
         /// </summary>
@@ -164,7 +164,7 @@ namespace SportsDriveRecorder.Types
                 // The file is padded with 0xFF up to the fixed size. If the data is already
                 // longer, blanksize is negative and nothing is added.
                 int blanksize = ((int)CommonConst.FILE_SIZE_SETTING_WRITE - buff.Length);
-                byte[] blankbyte = { (byte)'\xff' };
+                byte[] blankbyte = { NODATA };
                 for (int i = 0; i < blanksize; i++)
                 {
                     bw.Write(blankbyte);
@@ -405,7 +405,7 @@ namespace SportsDriveRecorder.Types
         {
             if (size == 0)
             {
-                return 0x00;
+                return NUL;
             }
 
             byte ret = p[0];

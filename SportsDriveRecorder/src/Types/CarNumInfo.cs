@@ -22,7 +22,7 @@ namespace SportsDriveRecorder.Types
 		/// <summary>
 		/// データ無し
 		/// </summary>
-		private const byte NODATA = (byte)'\xff';
+		private const byte NODATA = 0xFF;
 		/// <summary>
 		/// NULL
 		/// </summary>
@@ -190,7 +190,7 @@ namespace SportsDriveRecorder.Types
 				// An empty password is written as a single NUL in part 1; parts 2 to 4 keep
 				// whatever values they had.
 				this.wifiPassword1
-					= new byte[] { 0, NODATA, NODATA, NODATA, NODATA };
+					= new byte[] { NUL, NODATA, NODATA, NODATA, NODATA };
 				return;
 			}
 
@@ -416,7 +416,7 @@ namespace SportsDriveRecorder.Types
 				bw.Write(buff, 0, buff.Length);
 
 				int blanksize = ((int)CommonConst.FILE_SIZE_SETTING_WRITE - buff.Length);
-				byte[] blankbyte = { (byte)'\xff' };
+				byte[] blankbyte = { NODATA };
 				for (int i = 0; i < blanksize; i++)
 				{
 					bw.Write(blankbyte);

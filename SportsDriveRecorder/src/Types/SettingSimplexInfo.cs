@@ -771,7 +771,7 @@ namespace SportsDriveRecorder.Types
 
                 //比較用に最大サイズに拡張
                 int sizeable = CommonConst.FILE_SIZE_SETTING_WRITE - data.Length;
-                byte[] padding = { 0xFF };
+                byte[] padding = { NODATA };
                 for (int i = 0; i < sizeable; i++)
                 {
                     bw.Write(padding);
@@ -1183,7 +1183,7 @@ namespace SportsDriveRecorder.Types
             // leaves bytes 3 to 6 at 0xFF.
             for (int i = 0; i < ITEM_BYTE_COUNT; i++)
             {
-                item.Add(0xFF);
+                item.Add(NODATA);
             }
             //こちらはIndexを取っておく
             int index = 0;
