@@ -68,8 +68,7 @@ namespace DataLibrary.DrivingReport
                 string lastFileName = GetLastFileName();
                 if (!lastFileName.Equals(string.Empty))
                 {
-                    DrivingReportLastDate drld = new DrivingReportLastDate();
-                    drld = GetLastDateFromXML(lastFileName);
+                    DrivingReportLastDate drld = GetLastDateFromXML(lastFileName);
                     // ParseExact throws if last_date is missing or in another format. That
                     // includes the case where the deserialize below failed silently and left
                     // defaults.
@@ -110,10 +109,7 @@ namespace DataLibrary.DrivingReport
         /// </summary>
         public static string GetFileName(string date)
         {
-            string fileName = string.Empty;
-            string fileHeader = DrivingReportConst.DRIVING_REPORT_FILE_TAG_NAME;
-
-            return string.Format("{0}_{1:d6}.xml", fileHeader, date.Replace("/", string.Empty).Substring(0, 6));
+            return string.Format("{0}_{1:d6}.xml", DrivingReportConst.DRIVING_REPORT_FILE_TAG_NAME, date.Replace("/", string.Empty).Substring(0, 6));
         }
 
         /// <summary>
@@ -417,7 +413,7 @@ namespace DataLibrary.DrivingReport
                 totalTime = 1;
             }
 
-            double val = ((double)count / (double)totalTime) * 3600d;
+            double val = ((double)count / totalTime) * 3600d;
 
             return (int)Math.Floor(Math.Min((Math.Max(100d - (val * 10d), 0d)), 100d));
         }
@@ -433,7 +429,7 @@ namespace DataLibrary.DrivingReport
                 totalTime = 1;
             }
 
-            double val = ((double)count / (double)totalTime) * 3600d;
+            double val = ((double)count / totalTime) * 3600d;
 
             return (int)Math.Floor(Math.Min((Math.Max(100d - (val * 5d), 0d)), 100d));
         }
@@ -450,15 +446,13 @@ namespace DataLibrary.DrivingReport
                 sum += item;
             }
 
-            return (int)Math.Floor((double)sum / (double)values.Length);
+            return (int)Math.Floor((double)sum / values.Length);
         }
 
         public static void MakeComment(DailyDrivingReport ddr, int seed)
         {
             StringBuilder sb = new StringBuilder();
-            int totalScore = 0;
-
-            totalScore = ddr.TotalScore;
+            int totalScore = ddr.TotalScore;
 
             List<DailyDrivingReport> ddrList;
             DrivingReportConst.CheckItem target;
@@ -620,8 +614,7 @@ namespace DataLibrary.DrivingReport
                     // skipped.
                     for (int i = day; i > 0; i--)
                     {
-                        DailyDrivingReport report = new DailyDrivingReport();
-                        report = GetDailyDrivingReportXML(file.Name.Substring(14, 4) + "/" + file.Name.Substring(18, 2) + "/" + i.ToString("00"));
+                        DailyDrivingReport report = GetDailyDrivingReportXML(file.Name.Substring(14, 4) + "/" + file.Name.Substring(18, 2) + "/" + i.ToString("00"));
                         if (!string.IsNullOrEmpty(report.Date))
                         {
                             ddrList.Add(report);
@@ -666,12 +659,12 @@ namespace DataLibrary.DrivingReport
 
                 // Averages are rounded half away from zero to whole points, e.g. scores 80, 81,
                 // 81, 82, 83 average 81.4 and become 81.
-                avgAccelScore = Math.Round(avgAccelScore / (decimal)ddrList.Count, 0, MidpointRounding.AwayFromZero);
-                avgBrakeScore = Math.Round(avgBrakeScore / (decimal)ddrList.Count, 0, MidpointRounding.AwayFromZero);
-                avgHandleScore = Math.Round(avgHandleScore / (decimal)ddrList.Count, 0, MidpointRounding.AwayFromZero);
-                avgDistanceScore = Math.Round(avgDistanceScore / (decimal)ddrList.Count, 0, MidpointRounding.AwayFromZero);
-                avgStableScore = Math.Round(avgStableScore / (decimal)ddrList.Count, 0, MidpointRounding.AwayFromZero);
-                avgTotalScore = Math.Round(avgTotalScore / (decimal)ddrList.Count, 0, MidpointRounding.AwayFromZero);
+                avgAccelScore = Math.Round(avgAccelScore / ddrList.Count, 0, MidpointRounding.AwayFromZero);
+                avgBrakeScore = Math.Round(avgBrakeScore / ddrList.Count, 0, MidpointRounding.AwayFromZero);
+                avgHandleScore = Math.Round(avgHandleScore / ddrList.Count, 0, MidpointRounding.AwayFromZero);
+                avgDistanceScore = Math.Round(avgDistanceScore / ddrList.Count, 0, MidpointRounding.AwayFromZero);
+                avgStableScore = Math.Round(avgStableScore / ddrList.Count, 0, MidpointRounding.AwayFromZero);
+                avgTotalScore = Math.Round(avgTotalScore / ddrList.Count, 0, MidpointRounding.AwayFromZero);
 
                 Dictionary<DrivingReportConst.CheckItem, decimal> diffScoreList = new Dictionary<DrivingReportConst.CheckItem, decimal>();
                 diffScoreList[DrivingReportConst.CheckItem.Accel] = ddr.AccelScore - avgAccelScore;

@@ -42,13 +42,11 @@ namespace DataLibrary.Util
 		{
 			#region S.M.A.R.T読み込み
 
-			IntPtr pBuffer = new IntPtr();
-			pBuffer = Marshal.AllocHGlobal(512);
+			IntPtr pBuffer = Marshal.AllocHGlobal(512);
 
 			int bufferLen = 0;
 
-			IntPtr pBytesReturned = new IntPtr();
-			pBytesReturned = Marshal.AllocHGlobal(4);
+			IntPtr pBytesReturned = Marshal.AllocHGlobal(4);
 
 			Get_Smart(drive, pBuffer, bufferLen, pBytesReturned);
 

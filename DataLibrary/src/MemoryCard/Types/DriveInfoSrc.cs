@@ -146,7 +146,7 @@ namespace DataLibrary.MemoryCard.Types
             {
                 if (this._type == null)
                 {
-                    this._type = (DriveInfoType)ConvertType(this._type1, this._type2);
+                    this._type = ConvertType(this._type1, this._type2);
                 }
                 return (DriveInfoType)this._type;
             }
@@ -526,7 +526,7 @@ namespace DataLibrary.MemoryCard.Types
             // Only the low 4 bits of byte 1 are kept, followed by all of byte 2, giving a 12-bit
             // company id. For example, bytes 1–2 = AB CD give 0x0BCD.
             byCompanyId[0] = (byte)(byData[1] & 0x0F); //bit4-15
-            byCompanyId[1] = (byte)(byData[2]); //bit0-15
+            byCompanyId[1] = byData[2]; //bit0-15
 
             return DataUtility.toShort(byCompanyId, 0);
         }
@@ -602,7 +602,7 @@ namespace DataLibrary.MemoryCard.Types
             byte[] byData = GetExitPike_Data();
             byte[] byCompanyId = new byte[2];
             byCompanyId[0] = (byte)(byData[1] & 0x0F); //bit4-15
-            byCompanyId[1] = (byte)(byData[2]); //bit0-15
+            byCompanyId[1] = byData[2]; //bit0-15
 
             return DataUtility.toShort(byCompanyId, 0);
         }
