@@ -349,7 +349,7 @@ namespace SportsDriveRecorder.Controls
                 if (imgHandGpsOff != null) imgHandGpsOff.Dispose();
                 imgHand = null;
                 imgHandGpsOff = null;
-                return; ;
+                return;
             }
 
             // These bitmaps are rebuilt on every property change, so the previous pair is released

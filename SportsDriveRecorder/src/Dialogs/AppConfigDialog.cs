@@ -96,7 +96,6 @@ namespace SportsDriveRecorder.Dialogs {
                 // name) gives the drive-relative "C:name", while "C:\" gives "C:\name".
                 if (Properties.Settings.Default.pathMyFolderDisp.EndsWith(":")) {
                     Properties.Settings.Default.pathMyFolder = System.IO.Path.Combine(Properties.Settings.Default.pathMyFolderDisp + @"\", CommonConst.APP_TITLE_UNDER);
-                    _ = Properties.Settings.Default.pathMyFolder;
                 } else {
                     Properties.Settings.Default.pathMyFolder = System.IO.Path.Combine(Properties.Settings.Default.pathMyFolderDisp, CommonConst.APP_TITLE_UNDER);
                 }

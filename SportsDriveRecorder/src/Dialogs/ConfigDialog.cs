@@ -229,7 +229,7 @@ namespace SportsDriveRecorder.Dialogs
                         }
                         catch
                         {
-                            nmrDtlGuideSns.Value = SENSOR_DTLGUIDE_NORMAL; ;
+                            nmrDtlGuideSns.Value = SENSOR_DTLGUIDE_NORMAL;
                         }
 
                         try
@@ -685,7 +685,7 @@ namespace SportsDriveRecorder.Dialogs
 
                 if (System.IO.File.Exists(carDataPath) == false)
                 {
-                    (new Loggers()).Warn($"{Loggers.GetMethodName()} 警告内容:{carDataPath + "が存在しません。"}");
+                    (new Loggers()).Warn($"{Loggers.GetMethodName()} 警告内容:{carDataPath}が存在しません。");
                     dispCarTypeInfoErrMsg(true, "cardata.csvが読み取れないため車種が表示できません。");
                     return;
                 }
@@ -770,7 +770,7 @@ namespace SportsDriveRecorder.Dialogs
                 }
                 else
                 {
-                    (new Loggers()).Warn($"{Loggers.GetMethodName()} 警告内容:{"設定ファイルを読込めないため車種が表示できません。"}");
+                    (new Loggers()).Warn($"{Loggers.GetMethodName()} 警告内容:設定ファイルを読込めないため車種が表示できません。");
                     dispCarTypeInfoErrMsg(true, "設定ファイルを読込めないため車種が表示できません。");
                     return;
                 }
@@ -785,7 +785,7 @@ namespace SportsDriveRecorder.Dialogs
                         // One short line stops the whole list and shows the read error.
                         if (str.Length < 10)
                         {
-                            (new Loggers()).Warn($"{Loggers.GetMethodName()} 警告内容:{carDataPath + "の" + lineNum + "行目の項目数が不足しています。"}");
+                            (new Loggers()).Warn($"{Loggers.GetMethodName()} 警告内容:{carDataPath}の{lineNum}行目の項目数が不足しています。");
                             dispCarTypeInfoErrMsg(true, "cardata.csvが読み取れないため車種が表示できません。");
                             return;
                         }

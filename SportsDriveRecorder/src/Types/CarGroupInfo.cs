@@ -85,9 +85,7 @@ namespace SportsDriveRecorder.Types
         /// <param name="f">ファイル情報</param>
         public CarGroupInfo(byte[] f)
         {
-            fileInfo = new byte[2];
-            // The two-byte array above is dropped; the caller's array is stored as is, so later
-            // changes to it show here.
+            // The caller's array is stored as is, so later changes to it show here.
             fileInfo = f;
         }
         #endregion
@@ -117,7 +115,7 @@ namespace SportsDriveRecorder.Types
             if (buff != null)
             {
                 // アイテム数取得
-                int item_count = (int)buff[8];
+                int item_count = buff[8];
 
                 // アイテム数文をループ
                 for (int i = 24; i < (24 + (item_count * ITEM_BYTE_COUNT)); i += ITEM_BYTE_COUNT)
@@ -163,7 +161,7 @@ namespace SportsDriveRecorder.Types
 
                 // The file is padded with 0xFF up to the fixed size. If the data is already
                 // longer, blanksize is negative and nothing is added.
-                int blanksize = ((int)CommonConst.FILE_SIZE_SETTING_WRITE - buff.Length);
+                int blanksize = CommonConst.FILE_SIZE_SETTING_WRITE - buff.Length;
                 byte[] blankbyte = { NODATA };
                 for (int i = 0; i < blanksize; i++)
                 {
@@ -179,13 +177,8 @@ namespace SportsDriveRecorder.Types
 
             CarGroupInfo target = (CarGroupInfo)obj;
 
-            byte[] base1 = this.GetOutputData();
-            byte[] base2 = target.GetOutputData();
-
-
-            byte[] data1 = base1.ToArray();
-            byte[] data2 = base2.ToArray();
-            
+            byte[] data1 = this.GetOutputData();
+            byte[] data2 = target.GetOutputData();
 
             // Two objects are equal when they would write the same item bytes, so a field left
             // null and a field never read compare alike.

@@ -165,17 +165,16 @@ namespace SportsDriveRecorder.Types
 			string data = string.Empty;
 			if (this.wifiPassword1 != null)
 			{
-				byte[] result = new byte[20];
 				byte[] buff1 = this.wifiPassword1.Concat(this.wifiPassword2 ?? new byte[0]).ToArray();
 				byte[] buff2 = (this.wifiPassword3 ?? new byte[0]).Concat(this.wifiPassword4 ?? new byte[0]).ToArray();
-				result = buff1.Concat(buff2).ToArray();
+				byte[] result = buff1.Concat(buff2).ToArray();
 
 				int count = Array.IndexOf(result, NUL);
 				if (count >= 0)
 				{
 					// The password stops at the first NUL, so result keeps only the bytes before
 					// index count.
-					result = result.Take(result.Length - (result.Length - count)).ToArray();
+					result = result.Take(count).ToArray();
 				}
 				// The four parts are joined in order into a buffer of up to 20 bytes.
 				data = System.Text.Encoding.ASCII.GetString(result);
@@ -334,7 +333,6 @@ namespace SportsDriveRecorder.Types
 		/// <param name="f">ファイル情報</param>
 		public CarNumInfo(byte[] f)
 		{
-			fileInfo = new byte[2];
 			// The caller's array is stored as is.
 			fileInfo = f;
 		}
@@ -373,7 +371,7 @@ namespace SportsDriveRecorder.Types
 			if (buff != null)
 			{
 				// アイテム数取得
-				int item_count = (int)buff[8];
+				int item_count = buff[8];
 
 				// アイテム数文をループ
 				for (int i = 24; i < (24 + (item_count * ITEM_BYTE_COUNT)); i += ITEM_BYTE_COUNT)
@@ -415,7 +413,7 @@ namespace SportsDriveRecorder.Types
 			{
 				bw.Write(buff, 0, buff.Length);
 
-				int blanksize = ((int)CommonConst.FILE_SIZE_SETTING_WRITE - buff.Length);
+				int blanksize = CommonConst.FILE_SIZE_SETTING_WRITE - buff.Length;
 				byte[] blankbyte = { NODATA };
 				for (int i = 0; i < blanksize; i++)
 				{
@@ -432,11 +430,8 @@ namespace SportsDriveRecorder.Types
 
 			CarNumInfo target = (CarNumInfo)obj;
 
-			byte[] base1 = this.GetOutputData();
-			byte[] base2 = target.GetOutputData();
-
-			byte[] data1 = base1.ToArray();
-			byte[] data2 = base2.ToArray();
+			byte[] data1 = this.GetOutputData();
+			byte[] data2 = target.GetOutputData();
 
 			return data1.SequenceEqual(data2);
 		}

@@ -419,18 +419,10 @@ namespace SportsDriveRecorder.Types
             List<byte[]> listData = new List<byte[]>();
             int cnt = 0;
             // ファイルパス
-
-            string fileName = string.Empty;
-            bool isExist = false;
-
-            fileName = FileUtil.CombinePath(openFileSource, CommonConst.FILE_NAME_VREC);
-            if (File.Exists(fileName))
-            {
-                isExist = true;
-            }
+            string fileName = FileUtil.CombinePath(openFileSource, CommonConst.FILE_NAME_VREC);
 
             // ファイルがない場合などダミーの場合は戻る
-            if (isExist)
+            if (File.Exists(fileName))
             {
 
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
@@ -514,8 +506,7 @@ namespace SportsDriveRecorder.Types
                     fs.Read(data, 0, data.Length);
 
                     // 後ろのオフセット移動
-                    int movePos = offSetPos1;
-                    fs.Seek(movePos, SeekOrigin.Begin);
+                    fs.Seek(offSetPos1, SeekOrigin.Begin);
 
                     while (true)
                     {
@@ -602,8 +593,7 @@ namespace SportsDriveRecorder.Types
                     fs.Read(data, 0, data.Length);
 
                     // 後ろのオフセット移動
-                    int movePos = offSetPos1;
-                    fs.Seek(movePos, SeekOrigin.Begin);
+                    fs.Seek(offSetPos1, SeekOrigin.Begin);
 
                     while (true)
                     {
@@ -781,8 +771,7 @@ namespace SportsDriveRecorder.Types
                     fs.Read(data, 0, data.Length);
 
                     // 後ろのオフセット移動
-                    int movePos = offSetPos1;
-                    fs.Seek(movePos, SeekOrigin.Begin);
+                    fs.Seek(offSetPos1, SeekOrigin.Begin);
 
                     while (true)
                     {

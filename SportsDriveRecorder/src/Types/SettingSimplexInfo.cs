@@ -267,7 +267,7 @@ namespace SportsDriveRecorder.Types
             var dest = GetOutputData();
             var src = ((SettingSimplexInfo)obj).GetOutputData();
 
-            return dest.ToArray().SequenceEqual(src.ToArray());
+            return dest.SequenceEqual(src);
         }
 
         public override int GetHashCode()
@@ -683,7 +683,7 @@ namespace SportsDriveRecorder.Types
                 int itemCount = fileData[ITEM_BYTE_COUNT];
                 // The file must be at least 24 + itemCount * 8 bytes long, or Array.Copy throws.
                 // For example, itemCount 3 reads offsets 24, 32 and 40.
-                for (int i = 0+ (ITEM_BYTE_COUNT * 3); i < (0 + (ITEM_BYTE_COUNT * 3)) + (itemCount * ITEM_BYTE_COUNT); i += ITEM_BYTE_COUNT)
+                for (int i = ITEM_BYTE_COUNT * 3; i < (ITEM_BYTE_COUNT * 3) + (itemCount * ITEM_BYTE_COUNT); i += ITEM_BYTE_COUNT)
                 {
                     byte[] item = new byte[ITEM_BYTE_COUNT];
                     Array.Copy(fileData, i, item, 0, ITEM_BYTE_COUNT);
