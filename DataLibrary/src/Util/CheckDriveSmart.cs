@@ -78,11 +78,11 @@ namespace DataLibrary.Util
 
 			#region エラー判定
 
-			int tempCode = BitConverter.ToInt16(byteFrom, 0);
+			int errorCode = BitConverter.ToInt16(byteFrom, 0);
 
 			// Only values 1 to 0xFF, or negative values (first byte 0x80 or more), count as an
 			// error. Zero and 0x100 or more do not.
-			if (tempCode == 0 || tempCode >= 0x100)
+			if (errorCode == 0 || errorCode >= 0x100)
 			{
 				return false;
 			}

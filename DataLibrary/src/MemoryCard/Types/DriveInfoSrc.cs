@@ -178,19 +178,19 @@ namespace DataLibrary.MemoryCard.Types
         /// コンストラクタ
         /// </summary>
         /// <param name="lineNumber">行番号</param>
-        /// <param name="dateRow">運転情報(バイナリデータ1行分)</param>
+        /// <param name="dataRow">運転情報(バイナリデータ1行分)</param>
         /// <param name="fileVersion">SDメモリーカードにダウンロードしたファイルのバージョン</param>
         /// <param name="versionConditionInfo">ファイルバージョン別条件情報</param>
-        public DriveInfoSrc(int lineNumber, byte[] dateRow, string fileVersion, VersionCondtionInfo versionConditionInfo)
+        public DriveInfoSrc(int lineNumber, byte[] dataRow, string fileVersion, VersionCondtionInfo versionConditionInfo)
         {
             // The order of these steps matters. The copy must be taken before any getter can run.
             // SetTime and SetLocation both read the status byte at offset 31, so the row has to be
             // at least 32 bytes long, or Array.Copy and toByte will throw.
             this._lineNumber = lineNumber;
-            this._dataRow = (byte[])dateRow.Clone();
-            this.SetType(dateRow);
-            this.SetTime(dateRow, fileVersion, versionConditionInfo);
-            this.SetLocation(dateRow, fileVersion, versionConditionInfo);
+            this._dataRow = (byte[])dataRow.Clone();
+            this.SetType(dataRow);
+            this.SetTime(dataRow, fileVersion, versionConditionInfo);
+            this.SetLocation(dataRow, fileVersion, versionConditionInfo);
         }
         #endregion
 
@@ -254,7 +254,7 @@ namespace DataLibrary.MemoryCard.Types
         {
             // The stored value is in tenths of a unit. For example, bytes 03 E8 give 1000, and
             // 1000 / 10 = 100.0. A no-data row decodes to 0x0708 = 1800, which gives 180.0.
-            return GetSpeedBinary(this._dataRow, ADDR_SPEED) / (float)10;
+            return GetSpeedBinary(this._dataRow, ADDR_SPEED) / 10f;
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace DataLibrary.MemoryCard.Types
         /// <returns>データ情報欄（速度）</returns>
         public double GetData_Speed()
         {
-            return GetSpeedBinary(this._dataRow, ADDR_DATA) / (float)10;
+            return GetSpeedBinary(this._dataRow, ADDR_DATA) / 10f;
         }
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace DataLibrary.MemoryCard.Types
             // the value is in tenths of a unit: 123456 gives 12345.6.
             if (iMileage <= 2147483647)//0x7FFFFFFFより大きい場合はnullを返す
             {
-                dMileage = iMileage / (double)10;
+                dMileage = iMileage / 10d;
             }
 
             return dMileage;
@@ -566,9 +566,9 @@ namespace DataLibrary.MemoryCard.Types
             byLineNo[2] = byData[5]; //bit0-15
             // The last three BCD digits are the pike number: bytes 12 34 56 give "456". This has
             // the same FormatException risk on non-decimal nibbles.
-            string sLineNo = BitConverter.ToString(byLineNo).Replace("-", "").Substring(3, 3);
+            string sPikeNo = BitConverter.ToString(byLineNo).Replace("-", "").Substring(3, 3);
 
-            return short.Parse(sLineNo); //十進数3桁の機器番号
+            return short.Parse(sPikeNo); //十進数3桁の機器番号
         }
 
         /// <summary>
@@ -636,9 +636,9 @@ namespace DataLibrary.MemoryCard.Types
             byLineNo[0] = byData[3]; //bit0-15
             byLineNo[1] = byData[4]; //bit0-15
             byLineNo[2] = byData[5]; //bit0-15
-            string sLineNo = BitConverter.ToString(byLineNo).Replace("-", "").Substring(3, 3);
+            string sPikeNo = BitConverter.ToString(byLineNo).Replace("-", "").Substring(3, 3);
 
-            return short.Parse(sLineNo); //十進数3桁の機器番号
+            return short.Parse(sPikeNo); //十進数3桁の機器番号
         }
 
         /// <summary>
@@ -649,7 +649,7 @@ namespace DataLibrary.MemoryCard.Types
         /// <returns>サンプリングデータ（時間，値）</returns>
         public Dictionary<float, double?> GetSampling()
         {
-            Dictionary<float, double?> dSpeed = new Dictionary<float, double?>();
+            Dictionary<float, double?> dSampling = new Dictionary<float, double?>();
 
             #region 走行情報
             // Only Type1 values 0x81, 0x83, 0x84 and 0x85 produce samples. For any other type, an
@@ -665,10 +665,10 @@ namespace DataLibrary.MemoryCard.Types
                 {
                     ushort iDataAddr = (ushort)(ADDR_SAMPLING + 2 * i);
                     short? iSpeed = GetSpeedBinary_NoDataToNull(this._dataRow, iDataAddr);
-                    if (iSpeed != null) { dSpeed[fTimeSpeed + (fTimeDffSpeed * i)] = iSpeed.Value / 10.0f; }
+                    if (iSpeed != null) { dSampling[fTimeSpeed + (fTimeDffSpeed * i)] = iSpeed.Value / 10.0f; }
                     else
                     {
-                        dSpeed[fTimeSpeed + (fTimeDffSpeed * i)] = null;
+                        dSampling[fTimeSpeed + (fTimeDffSpeed * i)] = null;
                     }
                 }
                 #endregion
@@ -681,9 +681,9 @@ namespace DataLibrary.MemoryCard.Types
                 for (int i = 0; i < 10; i++)
                 {
                     ushort iDataAddr = (ushort)(ADDR_SAMPLING + 2 * i);
-                    short? iSpeed = GetEngineSpeedBinary_NoDataToNull(this._dataRow, iDataAddr);
-                    double? fSec = iSpeed == null ? (double?)null : iSpeed.Value;
-                    dSpeed[fTimeEngineSpeed + (fTimeDffEngineSpeed * i)] = fSec;
+                    short? iEngineSpeed = GetEngineSpeedBinary_NoDataToNull(this._dataRow, iDataAddr);
+                    double? dEngineSpeed = iEngineSpeed == null ? (double?)null : iEngineSpeed.Value;
+                    dSampling[fTimeEngineSpeed + (fTimeDffEngineSpeed * i)] = dEngineSpeed;
                 }
                 #endregion
             }
@@ -701,7 +701,7 @@ namespace DataLibrary.MemoryCard.Types
                 {
                     ushort iDataAddr = (ushort)(ADDR_SAMPLING + 2 * i);
                     short iG = DataUtility.toShort(this._dataRow, iDataAddr);
-                    dSpeed[fTimeG + (fTimeDffG * i)] = iG / 100.0d;
+                    dSampling[fTimeG + (fTimeDffG * i)] = iG / 100.0d;
                 }
                 #endregion
             }
@@ -714,13 +714,13 @@ namespace DataLibrary.MemoryCard.Types
                 {
                     ushort iDataAddr = (ushort)(ADDR_SAMPLING + 2 * i);
                     short iG = DataUtility.toShort(this._dataRow, iDataAddr);
-                    dSpeed[fTimeG + (fTimeDffG * i)] = iG / 100.0d;
+                    dSampling[fTimeG + (fTimeDffG * i)] = iG / 100.0d;
                 }
                 #endregion
             }
             #endregion
 
-            return dSpeed;
+            return dSampling;
         }
         /// <summary>
         /// 速度のバイナリ情報を10進数で取得する
@@ -839,30 +839,30 @@ namespace DataLibrary.MemoryCard.Types
         /// <summary>
         /// 運転情報Typeをセットする
         /// </summary>
-        /// <param name="dateRow">運転情報(バイナリデータ1行分)</param>
-        private void SetType(byte[] dateRow)
+        /// <param name="dataRow">運転情報(バイナリデータ1行分)</param>
+        private void SetType(byte[] dataRow)
         {
             //運転情報Type1の取得
             byte[] type1 = new byte[1];
-            Array.Copy(dateRow, ADDR_TYPE1, type1, 0, type1.Length);
+            Array.Copy(dataRow, ADDR_TYPE1, type1, 0, type1.Length);
             this._type1 = type1[0];
 
             //運転情報Type2の取得
             byte[] type2 = new byte[1];
-            Array.Copy(dateRow, ADDR_TYPE2, type2, 0, type2.Length);
+            Array.Copy(dataRow, ADDR_TYPE2, type2, 0, type2.Length);
             this._type2 = type2[0];
         }
 
         /// <summary>
         /// 運転情報Time(JST)をセットする
         /// </summary>
-        /// <param name="dateRow">運転情報(バイナリデータ1行分)</param>
+        /// <param name="dataRow">運転情報(バイナリデータ1行分)</param>
         /// <param name="fileVersion">SDメモリーカードにダウンロードしたファイルのバージョン</param>
         /// <param name="versionConditionInfo">ファイルバージョン別条件情報</param>
-        private void SetTime(byte[] dateRow, string fileVersion, VersionCondtionInfo versionConditionInfo)
+        private void SetTime(byte[] dataRow, string fileVersion, VersionCondtionInfo versionConditionInfo)
         {
             // 時間設定済みフラグを参照して、設定済み時間と未設定時間を判定
-            if ((DataUtility.toByte(dateRow, ADDR_STATUS) & 0b0001_0000) == 0)
+            if ((DataUtility.toByte(dataRow, ADDR_STATUS) & 0b0001_0000) == 0)
             {
                 //バージョン別条件確認
                 if (versionConditionInfo != null && versionConditionInfo.TimeCondition.ContainsKey(fileVersion))
@@ -873,40 +873,40 @@ namespace DataLibrary.MemoryCard.Types
                     if (versionConditionInfo.TimeCondition[fileVersion].Equals(0))
                     {
                         //バージョン=cpa000G0.bin以外は日本時間(9時間をたす)
-                        this._timeJST = DataUtility.toDateTimeJST(dateRow, ADDR_TIME);
+                        this._timeJST = DataUtility.toDateTimeJST(dataRow, ADDR_TIME);
                     }
                     else
                     {
                         //バージョン=cpa000G0.binは世界標準時間
-                        this._timeJST = DataUtility.toDateTime(dateRow, ADDR_TIME);
+                        this._timeJST = DataUtility.toDateTime(dataRow, ADDR_TIME);
                     }
                 }
                 else
                 {
                     //バージョン条件がない場合は日本時間とする
-                    this._timeJST = DataUtility.toDateTime(dateRow, ADDR_TIME);
+                    this._timeJST = DataUtility.toDateTime(dataRow, ADDR_TIME);
                 }
             }
             else
             {
-                this._timeJST = DataUtility.toDateTimeJST(dateRow, ADDR_TIME);
+                this._timeJST = DataUtility.toDateTimeJST(dataRow, ADDR_TIME);
             }
         }
 
         /// <summary>
         /// 運転情報Longitude,Latitude（WGS84（100msec 単位））をセットする
         /// </summary>
-        /// <param name="dateRow">運転情報(バイナリデータ1行分)</param>
+        /// <param name="dataRow">運転情報(バイナリデータ1行分)</param>
         /// <param name="fileVersion">SDメモリーカードにダウンロードしたファイルのバージョン</param>
         /// <param name="versionConditionInfo">ファイルバージョン別条件情報</param>
         private void SetLocation(
-            byte[] dateRow,
+            byte[] dataRow,
             string fileVersion,
             VersionCondtionInfo versionConditionInfo)
         {
             //経度の取得
             byte[] longitude = new byte[3];
-            Array.Copy(dateRow, ADDR_LONGITUDE, longitude, 0, longitude.Length);
+            Array.Copy(dataRow, ADDR_LONGITUDE, longitude, 0, longitude.Length);
             // If all three bytes are FF, the longitude is treated as unset and left null. In that
             // case the datum conversion below is skipped.
             if (BitConverter.ToString(longitude).Replace("-", "") == "FFFFFF")
@@ -935,7 +935,7 @@ namespace DataLibrary.MemoryCard.Types
 
             //緯度の取得
             byte[] latitude = new byte[3];
-            Array.Copy(dateRow, ADDR_LATITUDE, latitude, 0, latitude.Length);
+            Array.Copy(dataRow, ADDR_LATITUDE, latitude, 0, latitude.Length);
             if (BitConverter.ToString(latitude).Replace("-", "") == "FFFFFF")
             {
                 this._latitudeWGS84_100msec = null;
@@ -963,7 +963,7 @@ namespace DataLibrary.MemoryCard.Types
                 && this._latitudeWGS84_100msec != null)
             {
                 // 世界測地系に変更するかの判定
-                if ((DataUtility.toByte(dateRow, ADDR_STATUS) & 0b0010_0000) == 0)
+                if ((DataUtility.toByte(dataRow, ADDR_STATUS) & 0b0010_0000) == 0)
                 {
                     // バージョン別条件確認
                     if (versionConditionInfo != null && versionConditionInfo.GeodeticCondition.ContainsKey(fileVersion))
@@ -971,10 +971,10 @@ namespace DataLibrary.MemoryCard.Types
                         if (versionConditionInfo.GeodeticCondition[fileVersion].Equals(0))
                         {
                             //取得した緯度経度が未設定でない場合、測地系変換をおこなう
-                            var valueBeforeChange = MemoryCardUtil.ConvStringCoordJ2W(this._longitudeWGS84_100msec.Value, this._latitudeWGS84_100msec.Value);
+                            var valueAfterChange = MemoryCardUtil.ConvStringCoordJ2W(this._longitudeWGS84_100msec.Value, this._latitudeWGS84_100msec.Value);
                             //測地系変換
-                            this._longitudeWGS84_100msec = valueBeforeChange.Longitude;
-                            this._latitudeWGS84_100msec = valueBeforeChange.Latitude;
+                            this._longitudeWGS84_100msec = valueAfterChange.Longitude;
+                            this._latitudeWGS84_100msec = valueAfterChange.Latitude;
                         }
                     }
                     else
@@ -985,9 +985,9 @@ namespace DataLibrary.MemoryCard.Types
                 else
                 {
                     // 取得した緯度経度が未設定でない場合、測地系変換をおこなう
-                    var valueBeforeChange = MemoryCardUtil.ConvStringCoordJ2W(this._longitudeWGS84_100msec.Value, this._latitudeWGS84_100msec.Value);
-                    this._longitudeWGS84_100msec = valueBeforeChange.Longitude;
-                    this._latitudeWGS84_100msec = valueBeforeChange.Latitude;
+                    var valueAfterChange = MemoryCardUtil.ConvStringCoordJ2W(this._longitudeWGS84_100msec.Value, this._latitudeWGS84_100msec.Value);
+                    this._longitudeWGS84_100msec = valueAfterChange.Longitude;
+                    this._latitudeWGS84_100msec = valueAfterChange.Latitude;
                 }
             }
         }
