@@ -54,7 +54,7 @@ namespace SportsDriveRecorder.Controls
             set
             {
                 imgOrgHand = value;
-                UpdateImgeHand();
+                UpdateImageHand();
                 this.Invalidate();
             }
         }
@@ -73,7 +73,7 @@ namespace SportsDriveRecorder.Controls
             set
             {
                 imgOrgHandGpsOff = value;
-                UpdateImgeHand();
+                UpdateImageHand();
                 this.Invalidate();
             }
         }
@@ -92,7 +92,7 @@ namespace SportsDriveRecorder.Controls
             set
             {
                 backColorHand = value;
-                UpdateImgeHand();
+                UpdateImageHand();
                 this.Invalidate();
             }
         }
@@ -106,16 +106,16 @@ namespace SportsDriveRecorder.Controls
         {
             get
             {
-                return revisionAngleHand_;
+                return revisionAngleHand_0;
             }
             set
             {
-                revisionAngleHand_ = value;
-                UpdateImgeHand();
+                revisionAngleHand_0 = value;
+                UpdateImageHand();
                 this.Invalidate();
             }
         }
-        private double revisionAngleHand_ = -123;
+        private double revisionAngleHand_0 = -123;
 
         /// <summary>
         /// 針イメージ補正
@@ -131,7 +131,7 @@ namespace SportsDriveRecorder.Controls
             set
             {
                 revisionAngleHand_9 = value;
-                UpdateImgeHand();
+                UpdateImageHand();
                 this.Invalidate();
             }
         }
@@ -177,7 +177,7 @@ namespace SportsDriveRecorder.Controls
             set
             {
                 posHandCenter = value;
-                UpdateImgeHand();
+                UpdateImageHand();
                 // In the designer, changing the geometry sweeps the needle from MAX_RPM down to 0
                 // so its alignment can be checked along the whole range.
                 if (this.DesignMode)
@@ -206,7 +206,7 @@ namespace SportsDriveRecorder.Controls
             set
             {
                 posMeterCenter = value;
-                UpdateImgeHand();
+                UpdateImageHand();
                 if (this.DesignMode)
                 {
                     realRpm = 0;
@@ -233,7 +233,7 @@ namespace SportsDriveRecorder.Controls
             set
             {
                 meterRadius = value;
-                UpdateImgeHand();
+                UpdateImageHand();
                 if (this.DesignMode)
                 {
                     realRpm = 0;
@@ -339,7 +339,7 @@ namespace SportsDriveRecorder.Controls
         /// <summary>
         /// 回転方向の画像を更新
         /// </summary>
-        private void UpdateImgeHand()
+        private void UpdateImageHand()
         {
             // Until a needle image and both centers are set, no needle is prepared and DrawHand
             // draws the dial alone. The needle's pivot Y divides the scale below.
@@ -441,8 +441,8 @@ namespace SportsDriveRecorder.Controls
             // Maps 0..MAX_RPM linearly onto the two correction angles. With the defaults -123 and
             // 123 the slope is 246 / 9000 ≈ 0.0273 degrees per rpm, so 0 gives -123, 4500 gives 0
             // and 9000 gives 123.
-            double wk = (revisionAngleHand_9 - revisionAngleHand_) / MAX_RPM;
-            return rpm * wk + revisionAngleHand_;
+            double wk = (revisionAngleHand_9 - revisionAngleHand_0) / MAX_RPM;
+            return rpm * wk + revisionAngleHand_0;
         }
 
         /// <summary>

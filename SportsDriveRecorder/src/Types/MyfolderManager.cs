@@ -492,8 +492,8 @@ namespace SportsDriveRecorder.Types
             string fileName = FileUtil.CombinePath(myFolderPath, CommonConst.FILE_NAME_PRCT);
 
             // For the protect file, both the header and each record are 512 bytes.
-            int offSetPos1 = 512;
-            int offSetPos2 = 512;
+            int headerSize = 512;
+            int recordSize = 512;
             // ファイルがない場合などダミーの場合は戻る
             if (File.Exists(fileName))
             {
@@ -501,17 +501,17 @@ namespace SportsDriveRecorder.Types
                 {
 
                     //先頭512Byteは常にダミー
-                    byte[] data = new byte[offSetPos1];  // 305枠想定
+                    byte[] data = new byte[headerSize];  // 305枠想定
                     fs.Seek(0, SeekOrigin.Begin);
                     fs.Read(data, 0, data.Length);
 
                     // 後ろのオフセット移動
-                    fs.Seek(offSetPos1, SeekOrigin.Begin);
+                    fs.Seek(headerSize, SeekOrigin.Begin);
 
                     while (true)
                     {
                         // 512Byteずつ読み込む
-                        byte[] data512 = new byte[offSetPos2];
+                        byte[] data512 = new byte[recordSize];
                         if (fs.Read(data512, 0, data512.Length) < data512.Length || data[0] != 0 && data[0] != 1)
                         {
                             break;
@@ -554,12 +554,12 @@ namespace SportsDriveRecorder.Types
 
                     // Stays null only when the file is missing. Otherwise an array is returned,
                     // and it is empty when nothing is kept.
-                    btRet = new byte[cnt * offSetPos2];
+                    btRet = new byte[cnt * recordSize];
                     int nowPosition = 0;
                     foreach (byte[] bt in listData)
                     {
-                        Array.Copy(bt, 0, btRet, nowPosition, offSetPos2);
-                        nowPosition += offSetPos2;
+                        Array.Copy(bt, 0, btRet, nowPosition, recordSize);
+                        nowPosition += recordSize;
                     }
                 }
             }
@@ -579,8 +579,8 @@ namespace SportsDriveRecorder.Types
             // ファイルパス
             string fileName = FileUtil.CombinePath(openFileSource, CommonConst.FILE_NAME_PRCT);
 
-            int offSetPos1 = 512;
-            int offSetPos2 = 512;
+            int headerSize = 512;
+            int recordSize = 512;
             // ファイルがない場合などダミーの場合は戻る
             if (File.Exists(fileName))
             {
@@ -588,18 +588,18 @@ namespace SportsDriveRecorder.Types
                 {
 
                     //先頭512Byteは常にダミー
-                    byte[] data = new byte[offSetPos1];  // 305枠想定
+                    byte[] data = new byte[headerSize];  // 305枠想定
                     fs.Seek(0, SeekOrigin.Begin);
                     fs.Read(data, 0, data.Length);
 
                     // 後ろのオフセット移動
-                    fs.Seek(offSetPos1, SeekOrigin.Begin);
+                    fs.Seek(headerSize, SeekOrigin.Begin);
 
                     while (true)
                     {
 
                         // 512Byteずつ読み込む
-                        byte[] data512 = new byte[offSetPos2];
+                        byte[] data512 = new byte[recordSize];
                         if (fs.Read(data512, 0, data512.Length) < data512.Length || data[0] != 0 && data[0] != 1)
                         {
                             break;
@@ -643,12 +643,12 @@ namespace SportsDriveRecorder.Types
 
                     // An existing file always gives a non-null array, so SavePrctFile writes the
                     // file even when nothing matched.
-                    btRet = new byte[cnt * offSetPos2];
+                    btRet = new byte[cnt * recordSize];
                     int nowPosition = 0;
                     foreach (byte[] bt in listData)
                     {
-                        Array.Copy(bt, 0, btRet, nowPosition, offSetPos2);
-                        nowPosition += offSetPos2;
+                        Array.Copy(bt, 0, btRet, nowPosition, recordSize);
+                        nowPosition += recordSize;
                     }
                 }
             }
@@ -757,8 +757,8 @@ namespace SportsDriveRecorder.Types
             // ファイルパス
             string fileName = FileUtil.CombinePath(myFolderPath, CommonConst.FILE_NAME_PRCT);
 
-            int offSetPos1 = 512;
-            int offSetPos2 = 512;
+            int headerSize = 512;
+            int recordSize = 512;
             // ファイルがない場合などダミーの場合は戻る
             if (File.Exists(fileName))
             {
@@ -766,17 +766,17 @@ namespace SportsDriveRecorder.Types
                 {
 
                     //先頭512Byteは常にダミー
-                    byte[] data = new byte[offSetPos1];  // 305枠想定
+                    byte[] data = new byte[headerSize];  // 305枠想定
                     fs.Seek(0, SeekOrigin.Begin);
                     fs.Read(data, 0, data.Length);
 
                     // 後ろのオフセット移動
-                    fs.Seek(offSetPos1, SeekOrigin.Begin);
+                    fs.Seek(headerSize, SeekOrigin.Begin);
 
                     while (true)
                     {
                         // 512Byteずつ読み込む
-                        byte[] data512 = new byte[offSetPos2];
+                        byte[] data512 = new byte[recordSize];
                         if (fs.Read(data512, 0, data512.Length) < data512.Length || data[0] != 0 && data[0] != 1)
                         {
                             break;
@@ -829,12 +829,12 @@ namespace SportsDriveRecorder.Types
                     // file deleted.
                     if (cnt > 0)
                     {
-                        btRet = new byte[cnt * offSetPos2];
+                        btRet = new byte[cnt * recordSize];
                         int nowPosition = 0;
                         foreach (byte[] bt in listData)
                         {
-                            Array.Copy(bt, 0, btRet, nowPosition, offSetPos2);
-                            nowPosition += offSetPos2;
+                            Array.Copy(bt, 0, btRet, nowPosition, recordSize);
+                            nowPosition += recordSize;
                         }
                     }
                 }

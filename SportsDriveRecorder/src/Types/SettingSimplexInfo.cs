@@ -787,12 +787,12 @@ namespace SportsDriveRecorder.Types
         /// <summary>
         /// 範囲内か判定（両端を含む）
         /// </summary>
-        public static bool checkRange<Type>(Type tTarget, Type tLow, Type tHigh) where Type : IComparable
+        public static bool checkRange<T>(T tTarget, T tLow, T tHigh) where T : IComparable
         {
             return checkRange(tTarget, tLow, tHigh, true);
         }
 
-        public static bool checkRange<Type>(Type tTarget, Type tLow, Type tHigh, bool isPermission) where Type : IComparable
+        public static bool checkRange<T>(T tTarget, T tLow, T tHigh, bool isPermission) where T : IComparable
         {
             bool isRange = false;
             int iTarget2Low = tTarget.CompareTo(tLow);
@@ -825,10 +825,10 @@ namespace SportsDriveRecorder.Types
         /// <summary>
         /// ＲＥＣ動作音
         /// </summary>
-        /// <param name="a">OFF/REC開始音/REC終了音</param>
-        public void SetRecSound(int a)
+        /// <param name="value">OFF/REC開始音/REC終了音</param>
+        public void SetRecSound(int value)
         {
-            recSound = this.NumToBcd(a, 1);
+            recSound = this.NumToBcd(value, 1);
         }
 
         #endregion
