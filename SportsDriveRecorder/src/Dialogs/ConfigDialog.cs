@@ -11,14 +11,13 @@ using SportsDriveRecorder.Types;
 using System.Text.RegularExpressions;
 using DataLibrary.Util;
 using System.Linq;
-using SettingInfo = SportsDriveRecorder.Types.SettingSimplexInfo;
 
 namespace SportsDriveRecorder.Dialogs
 {
     public partial class ConfigDialog : CustomDialog
     {
         private string defaultDirPath = null;
-        private SettingInfo settingInfo;
+        private SettingSimplexInfo settingInfo;
         private CarGroupInfo carGroupInfo;
         private CarNumInfo carNumInfo;
 
@@ -28,7 +27,7 @@ namespace SportsDriveRecorder.Dialogs
             set { defaultDirPath = value; }
         }
 
-        public SettingInfo SettingInfo
+        public SettingSimplexInfo SettingInfo
         {
             get { return settingInfo; }
             set { settingInfo = value; }
@@ -62,7 +61,7 @@ namespace SportsDriveRecorder.Dialogs
         private string strPrePassWord = string.Empty;
         System.Text.RegularExpressions.Regex regexPassWord = new System.Text.RegularExpressions.Regex(@"[!#$%\'()\*\+,-\./0-9:;=?@A-Z\[\]\^_`a-z\{\|\}~]{8,19}");
         /// <summary>
-        /// Two-byte identifier. It is passed to every SettingInfo, CarNumInfo and CarGroupInfo
+        /// Two-byte identifier. It is passed to every SettingSimplexInfo, CarNumInfo and CarGroupInfo
         /// built on save, and compared in dispCarTypeInfo with the first CSV column. The
         /// parameterless constructor leaves it as a new two-byte array.
         /// </summary>
@@ -129,7 +128,7 @@ namespace SportsDriveRecorder.Dialogs
                         try
                         {
                             int? qualityMode = settingInfo.GetQualityMode();
-                            if (qualityMode.HasValue && SettingInfo.checkRange(qualityMode.Value, (int)QualityModeValue.High, (int)QualityModeValue.Standard))
+                            if (qualityMode.HasValue && SettingSimplexInfo.checkRange(qualityMode.Value, (int)QualityModeValue.High, (int)QualityModeValue.Standard))
                             {
                                 cmbQuality.SelectedValue = qualityMode.Value;
                             }
@@ -142,7 +141,7 @@ namespace SportsDriveRecorder.Dialogs
                         try
                         {
                             int? buzzAction = settingInfo.GetBuzzAction();
-                            if (buzzAction.HasValue && SettingInfo.checkRange(buzzAction.Value, (int)BuzzerValue.Small, (int)BuzzerValue.Mute))
+                            if (buzzAction.HasValue && SettingSimplexInfo.checkRange(buzzAction.Value, (int)BuzzerValue.Small, (int)BuzzerValue.Mute))
                             {
                                 cmbBuzzerAction.SelectedValue = buzzAction.Value;
                             }
@@ -155,7 +154,7 @@ namespace SportsDriveRecorder.Dialogs
                         try
                         {
                             int? buzzOperation = settingInfo.GetBuzzOperation();
-                            if (buzzOperation.HasValue && SettingInfo.checkRange(buzzOperation.Value, (int)BuzzerValue.Small, (int)BuzzerValue.Mute))
+                            if (buzzOperation.HasValue && SettingSimplexInfo.checkRange(buzzOperation.Value, (int)BuzzerValue.Small, (int)BuzzerValue.Mute))
                             {
                                 cmbBuzzerOperation.SelectedValue = buzzOperation.Value;
                             }
@@ -168,7 +167,7 @@ namespace SportsDriveRecorder.Dialogs
                         try
                         {
                             int? buzzNoCard = settingInfo.GetBuzzNoCard();
-                            if (buzzNoCard.HasValue && SettingInfo.checkRange(buzzNoCard.Value, (int)BuzzerValue.Small, (int)BuzzerValue.Mute))
+                            if (buzzNoCard.HasValue && SettingSimplexInfo.checkRange(buzzNoCard.Value, (int)BuzzerValue.Small, (int)BuzzerValue.Mute))
                             {
                                 cmbBuzzerNoCard.SelectedValue = buzzNoCard.Value;
                             }
@@ -187,7 +186,7 @@ namespace SportsDriveRecorder.Dialogs
                                 // uses the control's own bounds because setting Value outside them
                                 // would throw.
                                 decimal gDtlSns = gtrgLevel.Value / 100.0M;
-                                if (SettingInfo.checkRange(gDtlSns, nmrDtlSns.Minimum, nmrDtlSns.Maximum))
+                                if (SettingSimplexInfo.checkRange(gDtlSns, nmrDtlSns.Minimum, nmrDtlSns.Maximum))
                                 {
                                     nmrDtlSns.Value = gDtlSns;
                                 }
@@ -204,7 +203,7 @@ namespace SportsDriveRecorder.Dialogs
                             if (gTrgCross != null)
                             {
                                 decimal gDtlCrs = gTrgCross.Value / 100.0M;
-                                if (SettingInfo.checkRange(gDtlCrs, nmrDtlCrs.Minimum, nmrDtlCrs.Maximum))
+                                if (SettingSimplexInfo.checkRange(gDtlCrs, nmrDtlCrs.Minimum, nmrDtlCrs.Maximum))
                                 {
                                     nmrDtlCrs.Value = gDtlCrs;
                                 }
@@ -221,7 +220,7 @@ namespace SportsDriveRecorder.Dialogs
                             if (gGuidanceLevel != null)
                             {
                                 decimal gDtlGuideSns = gGuidanceLevel.Value / 100.0M;
-                                if (SettingInfo.checkRange(gDtlGuideSns, nmrDtlGuideSns.Minimum, nmrDtlGuideSns.Maximum))
+                                if (SettingSimplexInfo.checkRange(gDtlGuideSns, nmrDtlGuideSns.Minimum, nmrDtlGuideSns.Maximum))
                                 {
                                     nmrDtlGuideSns.Value = gDtlGuideSns;
                                 }
@@ -238,7 +237,7 @@ namespace SportsDriveRecorder.Dialogs
                             if (gSurveillanceLevel != null)
                             {
                                 decimal gDtlSurveilSns = gSurveillanceLevel.Value / 100.0M;
-                                if (SettingInfo.checkRange(gDtlSurveilSns, nmrDtlSurveilSns.Minimum, nmrDtlSurveilSns.Maximum))
+                                if (SettingSimplexInfo.checkRange(gDtlSurveilSns, nmrDtlSurveilSns.Minimum, nmrDtlSurveilSns.Maximum))
                                 {
                                     rdoSurveillanceDo.Checked = true;
                                     nmrDtlSurveilSns.Value = gDtlSurveilSns;
@@ -263,7 +262,7 @@ namespace SportsDriveRecorder.Dialogs
                         try
                         {
                             int? buzzSurveillance = settingInfo.GetBuzzSurveillance();
-                            if (buzzSurveillance != null && SettingInfo.checkRange(buzzSurveillance.Value, (int)YesNoValue.No, (int)YesNoValue.Yes))
+                            if (buzzSurveillance != null && SettingSimplexInfo.checkRange(buzzSurveillance.Value, (int)YesNoValue.No, (int)YesNoValue.Yes))
                             {
                                 if(buzzSurveillance.Value.Equals((int)YesNoValue.Yes))
                                 {
@@ -283,7 +282,7 @@ namespace SportsDriveRecorder.Dialogs
                         try
                         {
                             int? powerOff = settingInfo.GetPowerOff();
-                            if (powerOff != null && SettingInfo.checkRange(powerOff.Value, 0, 60))
+                            if (powerOff != null && SettingSimplexInfo.checkRange(powerOff.Value, 0, 60))
                             {
                                 // Only 0, 30 and 60 select a button. Any other value from 0 to 60
                                 // keeps the default chosen by InitControl.
@@ -480,7 +479,7 @@ namespace SportsDriveRecorder.Dialogs
                 string carGroupParamPath = FileUtil.CombinePath(defaultDirPath, CommonConst.FILE_NAME_CARGROUP);
                 string carNumParamPath = FileUtil.CombinePath(defaultDirPath, CommonConst.FILE_NAME_CARNUM);
 
-                SettingInfo writeSetting = new SettingInfo(fileInfo);
+                SettingSimplexInfo writeSetting = new SettingSimplexInfo(fileInfo);
                 CarNumInfo writeCarNumInfo = new CarNumInfo(fileInfo);
                 // Fresh objects are built from fileInfo rather than from the loaded settingInfo.
                 // Only the fields set below come from the dialog. Sensitivities are written in
@@ -538,7 +537,7 @@ namespace SportsDriveRecorder.Dialogs
                     // Each file is read back with the same identifier and compared with what was
                     // written. On a mismatch, only that file is deleted, the remaining files are
                     // not checked, and the dialog stays open.
-                    SettingInfo verifySetting = new SettingInfo(writeSetting.FileInfo);
+                    SettingSimplexInfo verifySetting = new SettingSimplexInfo(writeSetting.FileInfo);
                     verifySetting.Load(settingParamPath);
                     if (!writeSetting.Equals(verifySetting))
                     {
@@ -709,7 +708,7 @@ namespace SportsDriveRecorder.Dialogs
                         if (valueCamHeight != null)
                         {
                             decimal param_cam_height = Convert.ToDecimal(valueCamHeight.Value);
-                            if (SettingInfo.checkRange(param_cam_height, 1000, 3000))
+                            if (SettingSimplexInfo.checkRange(param_cam_height, 1000, 3000))
                             {
                                 // Math.Truncate drops the fraction toward zero. The same is done
                                 // to the CSV values so that == can compare them exactly.
@@ -721,7 +720,7 @@ namespace SportsDriveRecorder.Dialogs
                         if (valueCamPosition != null)
                         {
                             decimal param_cam_position = Convert.ToDecimal(valueCamPosition.Value);
-                            if (SettingInfo.checkRange(param_cam_position, -300, 300))
+                            if (SettingSimplexInfo.checkRange(param_cam_position, -300, 300))
                             {
                                 cam_position = Math.Truncate(param_cam_position);
                             }
@@ -731,7 +730,7 @@ namespace SportsDriveRecorder.Dialogs
                         if (valueCamYaw != null)
                         {
                             decimal param_cam_yaw = Convert.ToDecimal(valueCamYaw.Value);
-                            if (SettingInfo.checkRange(param_cam_yaw, -35, 35))
+                            if (SettingSimplexInfo.checkRange(param_cam_yaw, -35, 35))
                             {
                                 // Angles are truncated to the scale above after the
                                 // float-to-decimal conversion.
@@ -743,7 +742,7 @@ namespace SportsDriveRecorder.Dialogs
                         if (valueCamPitch != null)
                         {
                             decimal param_cam_pitch = Convert.ToDecimal(valueCamPitch.Value);
-                            if (SettingInfo.checkRange(param_cam_pitch, -20, 20))
+                            if (SettingSimplexInfo.checkRange(param_cam_pitch, -20, 20))
                             {
                                 cam_pitch = Math.Truncate(param_cam_pitch * calc) / calc;
                             }
@@ -753,7 +752,7 @@ namespace SportsDriveRecorder.Dialogs
                         if (valueCamRoll != null)
                         {
                             decimal param_cam_roll = Convert.ToDecimal(valueCamRoll.Value);
-                            if (SettingInfo.checkRange(param_cam_roll, -5, 5))
+                            if (SettingSimplexInfo.checkRange(param_cam_roll, -5, 5))
                             {
                                 cam_roll = Math.Truncate(param_cam_roll * calc) / calc;
                             }
