@@ -241,7 +241,7 @@ namespace DataLibrary.DrivingReport
         public const string ONE_POINT_ADVICE_DISTANCE_7 = "一般道では、時速(Km/h)－15の車間距離(m)は取りましょう。";
         public const string ONE_POINT_ADVICE_DISTANCE_8 = "前の車が危険な車両と想定して運転しましょう。";
         /// <summary>
-        /// This text ends with a trailing full-width space. It is displayed exactly as written.
+        /// This text ends with a trailing space. It is displayed exactly as written.
         /// </summary>
         public const string ONE_POINT_ADVICE_DISTANCE_9 = "急な割り込みがあっても、焦らず車間距離を取りましょう。 ";
         public const string ONE_POINT_ADVICE_DISTANCE_10 = "無理な割り込みはやめましょう。";
