@@ -460,10 +460,9 @@ namespace DataLibrary.DrivingReport
 
             if (ddr.TotalTime > 0)
             {
-                // The seeded draw is overwritten by the shared generator, so the opening sentence
-                // does not depend on seed. Next(1, 11) returns 1-10, one per case below.
-                int ra = new Random(seed).Next(1, 11);
-                ra = GetRandom(1, 11);
+                // The shared generator draws the opening sentence, so it does not depend on seed.
+                // GetRandom(1, 11) returns 1-10, one per case below.
+                int ra = GetRandom(1, 11);
                 // Score bands: below 70, 70-84, 85-94, and 95 and above. The top band uses Append
                 // with no line break, because no further advice follows at 95 or more.
                 if (totalScore < 70)
@@ -706,9 +705,7 @@ namespace DataLibrary.DrivingReport
                     }
                     else if (targetItemList.Count > 1)
                     {
-                        var rnd = new Random(seed);
-                        int idx = rnd.Next(targetItemList.Count);
-                        idx = GetRandom(0, targetItemList.Count);
+                        int idx = GetRandom(0, targetItemList.Count);
                         target = targetItemList[idx];
                     }
 
@@ -834,9 +831,7 @@ namespace DataLibrary.DrivingReport
                     target = choiceRandomTarget(targetItemList, seed);
                 }
 
-                var rnd2 = new Random(seed);
-                int idx2 = rnd2.Next(1, 11);
-                idx2 = GetRandom(1, 11);
+                int idx2 = GetRandom(1, 11);
                 // With target None no advice line is added. That happens when the day's drop
                 // selected no item.
                 switch (target)
@@ -995,11 +990,8 @@ namespace DataLibrary.DrivingReport
             }
             else if (targetItemList.Count > 1)
             {
-                // The locally seeded draw is replaced by the shared generator's result, so the
-                // seed argument has no effect on the choice.
-                var rnd = new Random();
-                int idx = rnd.Next(targetItemList.Count);
-                idx = GetRandom(0, targetItemList.Count);
+                // The shared generator makes the choice, so the seed argument has no effect on it.
+                int idx = GetRandom(0, targetItemList.Count);
                 target = targetItemList[idx];
             }
 
