@@ -1,7 +1,7 @@
 namespace WebMapControl
 {
     /// <summary>
-    /// 车辆标记类型
+    /// 自車位置マークの種別
     /// </summary>
     public enum MapCarMarkerType
     {
