@@ -699,15 +699,7 @@ namespace DataLibrary.DrivingReport
                             break;
                         }
                     }
-                    if (targetItemList.Count == 1)
-                    {
-                        target = targetItemList[0];
-                    }
-                    else if (targetItemList.Count > 1)
-                    {
-                        int idx = GetRandom(0, targetItemList.Count);
-                        target = targetItemList[idx];
-                    }
+                    target = choiceRandomTarget(targetItemList, seed);
 
                     switch (target)
                     {
